@@ -1,0 +1,19 @@
+using CenterSpace.NMath.Core;
+
+namespace SpectralNET
+{
+	public class EigenInformation
+	{
+		public double[]	x;
+		public double[]	y;
+		/// <summary>
+		/// The size is always 4 whatever n is, matching the four eigen indices that
+		/// setEigenVectorCoords plots.
+		/// </summary>
+		public EigenInformation( int n )
+		{
+			this.x = new double[(int)4];
+			this.y = new double[(int)4];
+		}
+	}
+}
