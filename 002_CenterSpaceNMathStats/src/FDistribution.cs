@@ -281,7 +281,7 @@ using CenterSpace.NMath.Core;
       // This is the log of the denominator, (df2 + df1*x)^((df1+df2)/2) * B(df1/2, df2/2). It is
       // subtracted from the log numerator.
       double temp = (halfDf1 + halfDf2) * Math.Log(df2 + df1 * x) +
-                    Math.Log(StatsFunctions.Beta(halfDf1, halfDf2));
+                    Numerics.LogBeta(halfDf1, halfDf2);
 
       logPdf = logPdf - temp;
 
@@ -312,7 +312,7 @@ using CenterSpace.NMath.Core;
       double halfDf1 = 0.5 * df1_;
       // Uses the complement of the regularized incomplete beta at df2/(df2 + df1*x). Both the beta
       // parameters and the argument are in swapped order compared with the usual x-form.
-      return 1.0 - StatsFunctions.IncompleteBeta(halfDf2, halfDf1, temp);
+      return 1.0 - Numerics.BetaIncomplete(halfDf2, halfDf1, temp);
     }
 
 

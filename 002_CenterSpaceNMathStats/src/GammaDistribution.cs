@@ -223,7 +223,7 @@ using CenterSpace.NMath.Core;
       // Gamma(alpha). alpha*log(x/beta) - log(x) equals (alpha-1)*log(x/beta) - log(beta).
       double logResult = alpha_*Math.Log(xDivBeta) -
                          Math.Log(x) - xDivBeta -
-                        StatsFunctions.GammaLn(alpha_);
+                        Numerics.LogGamma(alpha_);
       return Math.Exp(logResult);
     }
 
@@ -245,7 +245,7 @@ using CenterSpace.NMath.Core;
         return 0;
 
       // Uses the regularized lower incomplete gamma evaluated at the scaled value x/beta.
-      return StatsFunctions.IncompleteGamma(alpha_,x/beta_);
+      return Numerics.GammaIncomplete(alpha_,x/beta_);
     }
 
 

@@ -11,117 +11,19 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.IO;
 using CenterSpace.NMath.Core;
-using CenterSpace.NMath.Matrix;
 using CenterSpace.NMath.Stats;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	/// <summary>
 	/// A weighted graph keyed by vertex ID. It also holds the connected components and the
 	/// temporary image files made for display.
 	/// </summary>
-	public class ChemGraph
+	public partial class ChemGraph
 	{
-		private Hashtable _vertices;
-		private System.Collections.ArrayList _edges;
-		private System.Collections.ArrayList _components;
-		private System.Collections.ArrayList _files;
-		public bool isBipartite;
-		public bool isUnweighted;
-
-		private displayType _display;
-		public bool drawConnectedEdges;
-		public bool drawOtherEdges;
 		private System.Web.TraceContext _traceContext;
 
-		public UserOptions options;
-		public int mainDisplayWidth, mainDisplayHeight, smallDisplayWidth, smallDisplayHeight;
-
-		public string mainDisplayLocation, pcaDisplayLocation, graphDirectory;
-		private Vertex _selectedVertex;
-		public bool pcaCalculated;
-		public DoubleMatrix pcaScores;
-
-		public double minEdgeWeight
-		{
-			get
-			{
-				double minWeight = double.MaxValue;
-				foreach (Edge ed in Edges)
-				{
-					if (ed.weight < minWeight)
-						minWeight = ed.weight;
-				}
-				return minWeight;
-			}
-		}
-		public double maxEdgeWeight
-		{
-			get
-			{
-				double maxWeight = double.MinValue;
-				foreach (Edge ed in Edges)
-				{
-					if (ed.weight > maxWeight)
-						maxWeight = ed.weight;
-				}
-				return maxWeight;
-			}
-		}
-		public Vertex SelectedVertex
-		{
-			get { return _selectedVertex; }
-			set { _selectedVertex = value; }
-		}
-		public displayType DisplayType
-		{
-			get { return _display; }
-			set { _display = value; }
-		}
-		public int NumVertices
-		{
-			get { return _vertices.Count; }
-		}
-		public int NumEdges
-		{
-			get { return _edges.Count; }
-		}
-		public System.Collections.Hashtable Vertices
-		{
-			get { return _vertices; }
-		}
-		public System.Collections.ArrayList Edges
-		{
-			get { return _edges; }
-		}
-		public System.Collections.ArrayList Components
-		{
-			get { return _components; }
-		}
-		public int NumComponents
-		{
-			get { return _components.Count; }
-		}
-
-		public Vertex getVertex(int ID)
-		{
-			return (Vertex)(_vertices[ID]);
-		}
-		public Vertex getVertex(string label)
-		{
-			foreach (DictionaryEntry de in _vertices)
-			{
-				Vertex temp = (Vertex)de.Value;
-				if (temp.Label == label)
-					return temp;
-			}
-			return null;
-		}
-
-		public void addFile(string s)
-		{
-			_files.Add(s);
-		}
+		public string graphDirectory;
 
 		public ChemGraph(int size, System.Web.TraceContext tc, int displayWidth, int displayHeight, string graphDir)
 		{
@@ -189,8 +91,7 @@ namespace SpectralNET
 		/// </summary>
 		public void UpdateComponents()
 		{
-			DataAnalyzer dummyPage = new DataAnalyzer();
-			dummyPage.Trace.Write("ChemGraph.UpdateComponents", "Beginning");
+			_traceContext?.Write("ChemGraph.UpdateComponents", "Beginning");
 			//...use a simple BFS to figure out the components.
 			_components = new ArrayList();
 
@@ -225,7 +126,7 @@ namespace SpectralNET
 				}
 			}
 
-			dummyPage.Trace.Write("ChemGraph.UpdateComponents", "BFS performed, found " + _components.Count + " connected components");
+			_traceContext?.Write("ChemGraph.UpdateComponents", "BFS performed, found " + _components.Count + " connected components");
 
 			// Spectral information is only computed for components with more than three vertices.
 			// Smaller ones keep hasComponentInfo as it was.
@@ -233,363 +134,214 @@ namespace SpectralNET
 			{
 				if (comp.NumVertices > 3)
 				{
-					dummyPage.Trace.Write("UpdateComponents", "component large enough, calculating info");
-					comp.calculateVertexComponentInformation();
+					_traceContext?.Write("UpdateComponents", "component large enough, calculating info");
+					comp.calculateVertexComponentInformation(this.pb);
 				}
 			}
-			dummyPage.Trace.Write("ChemGraph.UpdateComponents", "Connected component calculation complete");
-			dummyPage.Trace.Write("UpdateComponents", "Finished");
+			_traceContext?.Write("ChemGraph.UpdateComponents", "Connected component calculation complete");
+			_traceContext?.Write("UpdateComponents", "Finished");
 		}
 
+		#region Threshold and Weight the Parsed Chemical Graphs
 		/// <summary>
-		/// Merges two or more vertices of one component into a new parent vertex. Edges inside the
-		/// group fold into one self-loop, and edges leaving the group are moved onto the parent.
-		/// Duplicate parallel edges are merged by adding their weights together.
+		/// Takes a ChemGraph and generates a "thresholded" version using Milo-style <i>k</i>-thresholding.
 		/// </summary>
-		public Vertex collapseNodes(string name, ArrayList nodes)
+		/// <param name="original">The original ChemGraph.</param>
+		/// <param name="numSimilarities">The minimum number of shared neighbours a pair of chemical vertices needs before it gets an edge.</param>
+		/// <returns>The thresholded graph.</returns>
+		public static ChemGraph chemChemGraph(ChemGraph original, int numSimilarities)
 		{
-			if (nodes.Count < 2) throw new System.Exception("ChemGraph.collapseNodes: Cannot collapse less than two nodes into a parent node.");
-
-			ConnectedComponent testComponent = ((Vertex)(nodes[0])).ConnectedComponent;
-			foreach (Vertex vertToCheck in nodes)
+			ChemGraph g;
+			// Generate the set of chemical nodes
+			ArrayList chemNodes = new ArrayList();
+			foreach(DictionaryEntry de in original.Vertices)
 			{
-				if (vertToCheck.ConnectedComponent != testComponent) throw new System.Exception("ChemGraph.collapseNodes: Cannot collapse nodes that aren't in the same connected component.");
-			}
-
-			// The new parent gets an ID one higher than the largest existing key, so it cannot
-			// collide. If all keys are negative, the ID is 1.
-			int maxID = 0;
-
-			foreach (int id in _vertices.Keys)
+				Vertex v = (Vertex)de.Value;
+				if(v.isChemical)
+					chemNodes.Add(v);
+			}	
+			// Add the connections as stated by the paper
+			g = new ChemGraph(chemNodes.Count, original.mainDisplayWidth, original.mainDisplayHeight);
+			g.isBipartite = false;
+			foreach(Vertex v in chemNodes)
+				g.addVertex(v.ID,v.Label,v.isChemical);
+			foreach(DictionaryEntry de1 in original.Vertices)
 			{
-				if (id > maxID) maxID = id;
-			}
-
-			Vertex centralNode = new Vertex(maxID + 1, name, false);  // The node around which all other nodes will be collapsed
-
-			centralNode.ConnectedComponent = ((Vertex)(nodes[0])).ConnectedComponent;
-
-			_vertices.Add(centralNode.ID, centralNode);
-
-			// Now, loop through all nodes, pulling them out and rewiring edges
-
-			foreach (Vertex vert in nodes)
-			{
-				_vertices.Remove(vert.ID);
-			}
-
-			foreach (Vertex vert in nodes)
-			{
-				vert.IsChild = true;
-				vert.WasConnectedTo = new ArrayList();
-
-				// The original neighbours are recorded before the edges are changed, so the former
-				// structure of the child can still be read afterwards.
-				foreach (Edge ed in vert.InEdges)
+				Vertex v1 = (Vertex)de1.Value;
+				if(v1.isChemical)
 				{
-					if (ed.v1 == vert)
+					foreach(DictionaryEntry de2 in original.Vertices)
 					{
-						vert.WasConnectedTo.Add(ed.v2); // Keep track of who the node was originally connected to
-					}
-					else
-					{
-						vert.WasConnectedTo.Add(ed.v1); // Keep track of who the node was originally connected to
-					}
-				}
-
-				ArrayList edgesToRemove = new ArrayList();
-
-				// This iterates over a copy because removeRefToEdge and addRefToEdge change
-				// vert.InEdges during the loop.
-				ArrayList edges = new ArrayList(vert.InEdges);
-				foreach (Edge ed in edges)
-				{
-					bool flag = false; //only used to confirm we accomplished what we wanted to.
-
-					// Both ends are in the group, so the edge turns into the parent's self-loop.
-					// If the loop already exists, its weight is added instead: weights 2 and 3
-					// become one loop of weight 5.
-					if (nodes.Contains(ed.v1) && nodes.Contains(ed.v2))
-					{
-						// remove it from the Vertices and make it so the BFS algorithm will not stop at a central node
-						ed.v1.removeRefToEdge(ed);
-						ed.v2.removeRefToEdge(ed);
-
-						if (!centralNode.ConnectedTo.Contains(centralNode)) //if central node is NOT already pointing to itself
+						Vertex v2 = (Vertex)de2.Value;
+						int numSimilarCellulars = 0;
+						double summedWeights = 0;
+						// Pairs that are already directly connected are skipped. The pair is
+						// visited in both orders, so addEdge is called twice for each qualifying
+						// pair.
+						if(v1 != v2 && !v1.ConnectedTo.Contains(v2))
 						{
-							//remove this edge, and make a new self-loop that contains the original weight of the edge
-							ed.v1 = centralNode;
-							ed.v2 = centralNode;
-							centralNode.addRefToEdge(ed);
-						}
-						else // it is already pointing to itself, add in the weight to the central node's existing self-loop
-						{ //...and mark this edge for later deletion
-							centralNode.getEdgeWithVertex(centralNode).weight += ed.weight;
-							edgesToRemove.Add(ed);
-						}
-						flag = true; //confirmation of what we wanted to accomplish, just a sanity check, in case I make a dumb mistake up the road.
-					}
-					// This is an edge already moved from a child to the parent. It also becomes
-					// the self-loop, or adds its weight to the existing one.
-					if (nodes.Contains(ed.v1) && ed.v2 == centralNode || nodes.Contains(ed.v2) && ed.v1 == centralNode)  //if v1 is to be collapsed and v2 == centralNode, or visaversa.
-					{
-						if (!centralNode.ConnectedTo.Contains(centralNode))
-						{
-							//remove it from the Vertices and make it so the BFS algorithm will not stop at a central node
-							if (ed.v1 == centralNode)
+							foreach(Vertex v3 in v2.ConnectedTo)
 							{
-								ed.v2.removeRefToEdge(ed);
-								ed.v2 = centralNode;
+								// if these Osprey vertices are connected to the same cellular vertex, add an edge between them
+								if(v1.ConnectedTo.Contains(v3))
+								{
+									numSimilarCellulars++;
+									// get the weighted relationship between v1 and v3
+									double w13 = v1.getEdgeWithVertex(v3).weight;
+									// get the weighted relationship between v2 and v3
+									double w23 = v2.getEdgeWithVertex(v3).weight;
+									// multiply them together, per the paper
+									summedWeights += (w13*w23);
+								}
 							}
-							else //(ed.v2 == centralNode)
-							{
-								ed.v1.removeRefToEdge(ed);
-								ed.v1 = centralNode;
-							}
+							// add a weighted edge between the nodes if they have the same number of similarities
+							if(numSimilarCellulars >= numSimilarities)
+								g.addEdge(v1.ID,v2.ID,"",summedWeights);
 						}
-						else
-						{
-							if (ed.v1 == centralNode)
-								ed.v2.removeRefToEdge(ed);
-							else
-								ed.v1.removeRefToEdge(ed);
-							centralNode.getEdgeWithVertex(centralNode).weight += ed.weight;
-							edgesToRemove.Add(ed);
-						}
-
-						flag = true; //confirmation of what we wanted to accomplish, just a sanity check, in case I make a dumb mistake up the road
 					}
-					// One end lies outside the group. The edge moves to the parent, unless the
-					// parent already links to that outside vertex. In that case the weight is
-					// added to the existing edge and this edge is dropped.
-					if (nodes.Contains(ed.v1) && !nodes.Contains(ed.v2) && centralNode != ed.v2 ||
-					  nodes.Contains(ed.v2) && !nodes.Contains(ed.v1) && centralNode != ed.v1)
+				}
+			}
+			return g;
+		}
+
+		public static void setupGraph(ChemGraph g)
+		{
+			double ws = 1;
+			double hs = 1;
+			int width = g.mainDisplayWidth;
+			int height = g.mainDisplayHeight;
+
+			double xmin = double.MaxValue;
+			double xmax = double.MinValue;
+			double ymin = double.MaxValue;
+			double ymax = double.MinValue;
+			foreach(DictionaryEntry de in g.Vertices)
+			{
+				Vertex v = (Vertex)de.Value;
+				if(v.X < xmin)
+					xmin = v.X;
+				if(v.X > xmax)
+					xmax = v.X;
+				if(v.Y < ymin)
+					ymin = v.Y;
+				if(v.Y > ymax)
+					ymax = v.Y;
+			}
+			foreach(DictionaryEntry de in g.Vertices)
+			{
+				Vertex v = (Vertex)de.Value;
+				// This centres the bounding box on the origin before scaling.
+				v.X -= (xmax+xmin)/2.0;
+				v.Y -= (ymax+ymin)/2.0;
+			}
+			// After centring, xmax minus the centre is half the x-span, so the layout fills the
+			// display less a 20-pixel margin. If all vertices share one X value, this divides by
+			// zero.
+			ws = (width*0.5-20)/(xmax-(xmax+xmin)/2.0);
+			hs = (height*0.5-20)/(ymax-(ymax+ymin)/2.0);
+			foreach(DictionaryEntry de in g.Vertices)
+			{
+				Vertex v = (Vertex)de.Value;
+				v.X = v.X*ws + (width*0.5-5);
+				v.Y = v.Y*hs + (height*0.5-5);
+			}
+		}
+		#endregion
+
+		#region My Force-Directed Layout algorithm
+		/// <summary>
+		/// The Force-Directed Layout algorithm, Fruchterman-Reingold style. Positions the nodes so it looks nice.
+		/// </summary>
+		/// <param name="g"></param>
+		public static void frGraph(ChemGraph g)
+		{
+			// size of the space
+			int area = (g.mainDisplayWidth-40)*(g.mainDisplayHeight-40);
+			// width of a spring, derived from F-R algorithm
+			double k = Math.Sqrt((double)(area/g.Vertices.Count));
+			
+			// "temperature" model for the spring system
+			double temperature = 80;
+			// The temperature caps how far a vertex can move in one pass. It falls from 80 until
+			// it is 2 or below, which ends the loop.
+			while(temperature>2)
+			{
+				foreach(DictionaryEntry de in g.Vertices)
+				{
+					Vertex v = (Vertex)de.Value;
+					double deltax = 0, deltay = 0, delta = 0;
+					v.dispX = 0;
+					v.dispY = 0;
+					// calculate repelling forces.
+					foreach(DictionaryEntry de2 in g.Vertices)
 					{
-						Vertex temp = null;
-						Vertex temp2 = null;
-
-						if (!nodes.Contains(ed.v1))
+						Vertex u = (Vertex)de2.Value;
+						if(v!=u)
 						{
-							temp = ed.v1;
-							temp2 = ed.v2;
+							deltax = v.X - u.X;
+							deltay = v.Y - u.Y;
+							delta = Math.Sqrt(deltax*deltax+deltay*deltay);
+							// fr is negative, so adding it pushes v away from u. Two vertices at
+							// the same point give delta = 0 and NaN displacements.
+							v.dispX = v.dispX + (deltax/delta)*fr(delta,k);
+							v.dispY = v.dispY + (deltay/delta)*fr(delta,k);
 						}
-						else
-						{
-							temp = ed.v2;
-							temp2 = ed.v1;
-						}
-
-						if (!centralNode.ConnectedTo.Contains(temp))
-						{
-							//remove it from the Vertices and make it so the BFS algorithm will not stop at a central node
-							temp2.removeRefToEdge(ed);
-							centralNode.addRefToEdge(ed);
-							if (ed.v1 == temp2)
-								ed.v1 = centralNode;
-							else
-								ed.v2 = centralNode;
-						}
-						else
-						{
-							temp2.removeRefToEdge(ed);
-							temp.removeRefToEdge(ed);
-							edgesToRemove.Add(ed);
-							centralNode.getEdgeWithVertex(temp).weight += ed.weight;
-						}
-						flag = true; //confirmation of what we wanted to accomplish, just a sanity check, in case I make a dumb mistake up the road
 					}
-					// Every edge must match one of the three cases above. An edge that matches
-					// none aborts the collapse.
-					if (!flag)
-						throw new System.Exception("collapseNodes: Mishandled an edge case when collapsing nodes.");
 				}
-
-				// Dropped edges are removed from the graph's edge list only after the loop, so the
-				// copied list being iterated is never changed.
-				foreach (Edge ed in edgesToRemove)
+				// calculate attractive forces (only along edges)
+				foreach(Edge e in g.Edges)
 				{
-					this.removeEdge(ed.v1, ed.v2);
-					centralNode.removeRefToEdge(ed);
-				}
-			}
-
-			// The component swaps the children for the parent and rebuilds its matrices. The
-			// parent gets a fresh layout and spectral data, even when the component has three
-			// vertices or fewer.
-			ConnectedComponent cc = centralNode.ConnectedComponent;
-			cc.Vertices.Add(centralNode.ID, centralNode);
-			foreach (Vertex vert in nodes)
-			{
-				cc.Vertices.Remove(vert.ID);
-			}
-			cc.createAdjMatrix(centralNode.ConnectedComponent.Vertices.Count);
-			cc.calculateVertexComponentInformation();
-
-			return centralNode;
-		}
-
-		private void dfs(Vertex v, System.Collections.ArrayList vertices)
-		{
-			foreach (Vertex conn in v.ConnectedTo)
-			{
-				if (!conn.marked)
-				{
-					vertices.Add(conn);
-					conn.marked = true;
-					this.dfs(conn, vertices);
-				}
-			}
-		}
-
-		public Vertex addVertex(int id, string str, bool isChemical)
-		{
-			Vertex temp = new Vertex(id, str, isChemical);
-			_vertices.Add(id, temp);
-			return temp;
-		}
-		public void addVertex(Vertex v1)
-		{
-			_vertices.Add(v1.ID, v1);
-		}
-		/// <summary>
-		/// Adds an edge between two vertices, unless an edge between them already exists.
-		/// </summary>
-		/// <param name="v1">first connection</param>
-		/// <param name="v2">second connection</param>
-		/// <param name="str">what does this connection mean</param>
-		public void addEdge(Vertex v1, Vertex v2, string str, double weight)
-		{
-
-
-			foreach (Edge ed in _edges)
-			{
-				if (ed.v1 == v1 && ed.v2 == v2 || ed.v1 == v2 && ed.v2 == v1)
-				{
-					return;
-				}
-			}
-			_edges.Add(new Edge(v1, v2, str, weight));
-		}
-
-		public void addEdge(int id1, int id2, string str, double weight)
-		{
-			Vertex v1 = (Vertex)(_vertices[id1]), v2 = (Vertex)(_vertices[id2]);
-			if (v1 != null && v2 != null && str != null)
-			{
-				foreach (Edge ed in _edges)
-				{
-					if (ed.v1 == v1 && ed.v2 == v2 || ed.v1 == v2 && ed.v2 == v1)
+					// actually ignore recursive edge definitions
+					if(e.v1 != e.v2)
 					{
-						//edge already exists between these two vertices.
-						return;
+						double deltax = 0, deltay = 0, delta = 0;
+						deltax = e.v1.X - e.v2.X;
+						deltay = e.v1.Y - e.v2.Y;
+						delta = Math.Sqrt(deltax*deltax+deltay*deltay);
+						// The pull is applied to both endpoints in equal and opposite amounts,
+						// growing with the square of the distance.
+						e.v1.dispX = e.v1.dispX - ((deltax/delta)*fa(delta,k));
+						e.v1.dispY = e.v1.dispY - ((deltay/delta)*fa(delta,k));
+						e.v2.dispX = e.v2.dispX + ((deltax/delta)*fa(delta,k));
+						e.v2.dispY = e.v2.dispY + ((deltay/delta)*fa(delta,k));
 					}
 				}
-				_edges.Add(new Edge(v1, v2, str, weight));
-				return;
-			}
-			else
-			{
-				throw new System.ArgumentException("Either one of the IDs you passed isn't paired with a vertex, or the edge type was null.");
-			}
-		}
-		public void removeEdge(Vertex v1, Vertex v2)
-		{
-			Edge found = null;
-			foreach (Edge ed in _edges)
-			{
-				if (ed.v1 == v1 && ed.v2 == v2 || ed.v2 == v1 && ed.v1 == v2)
+				// change locations of vertices based on displacement forces
+				foreach(DictionaryEntry de in g.Vertices)
 				{
-					found = ed;
+					Vertex v = (Vertex)de.Value;
+					double delta = Math.Sqrt(v.dispX*v.dispX+v.dispY*v.dispY);
+					v.X = v.X + (v.dispX/delta)*(Math.Min(delta,temperature));
+					v.Y = v.Y + (v.dispY/delta)*(Math.Min(delta,temperature));
+					// Positions are clamped to a box centred on the origin, and setupGraph later
+					// maps that box onto the display.
+					v.X = Math.Min((double)(g.mainDisplayWidth-40)*0.5,Math.Max(-1*(g.mainDisplayWidth-40)*0.5,v.X));
+					v.Y = Math.Min((double)(g.mainDisplayHeight-40)*0.5,Math.Max(-1*(g.mainDisplayHeight-40)*0.5,v.Y));
 				}
-			}
-			if (found != null)
-			{
-				_edges.Remove(found);
-				found.v1.removeRefToEdge(found);
-				found.v2.removeRefToEdge(found);
-			}
-		}
-		/// <summary>
-		/// Unlike the overload that takes vertices, this one leaves the edge listed in both
-		/// vertices' InEdges.
-		/// </summary>
-		public void removeEdge(int id1, int id2)
-		{
-
-			Edge found = null;
-			Vertex v1 = (Vertex)(_vertices[id1]), v2 = (Vertex)(_vertices[id2]);
-
-			foreach (Edge ed in _edges)
-			{
-				if (ed.v1 == v1 && ed.v2 == v2 || ed.v2 == v1 && ed.v1 == v2)
+				// lower temperature model
+				if(temperature >= 20)
 				{
-					found = ed;
+					temperature = 0.8*temperature;
 				}
-			}
-			if (found != null)
-				_edges.Remove(found);
+				else if(temperature < 25 && temperature >= 5)
+				{
+					temperature = 0.87*temperature;
+				}
+				else if(temperature < 5)
+				{
+					temperature = 0.95*temperature;
+				}
+			}	// end while(temperature>2)
 		}
 
-		#region Calculation Methods
-		/// <summary>
-		/// Each vertex gets PCA components 0 and 1 as coordinates. The points are centred on the
-		/// midpoint of their range and scaled to fill the display with a 20-pixel margin. With a
-		/// width of 800 and X ranging from -2 to 4, the centre is 1, the scale is 380 / 3, and the
-		/// X values run from 15 to 775.
-		/// </summary>
-		public void calculatePcaGraphCoords()
+		private static double fa(double x, double k)
 		{
-			double scaleFactorX = 1.0;
-			double scaleFactorY = 1.0;
+			return x*x/k;
+		}
 
-			int width = mainDisplayWidth;
-			int height = mainDisplayHeight;
-
-
-			foreach (DictionaryEntry dictionaryEntry in Vertices)
-			{
-				Vertex current = (Vertex)dictionaryEntry.Value;
-				current.XPca = current.getPcaValue(0);
-				current.YPca = current.getPcaValue(1);
-			}
-
-			double minX = double.MaxValue;
-			double maxX = double.MinValue;
-			double minY = double.MaxValue;
-			double maxY = double.MinValue;
-
-			foreach (DictionaryEntry dictVert in Vertices)
-			{
-				Vertex current = (Vertex)dictVert.Value;
-				if (current.XPca < minX)
-					minX = current.XPca;
-				if (current.XPca > maxX)
-					maxX = current.XPca;
-
-				if (current.YPca < minY)
-					minY = current.YPca;
-				if (current.YPca > maxY)
-					maxY = current.YPca;
-			}
-
-			foreach (DictionaryEntry dictVert in Vertices)
-			{
-				Vertex current = (Vertex)dictVert.Value;
-				current.XPca -= (maxX + minX) / 2.0;
-				current.YPca -= (maxY + minY) / 2.0;
-			}
-
-			// If every vertex has the same X (or Y), the divisor is 0 and the scale becomes
-			// infinite.
-			scaleFactorX = (width * 0.5 - 20) / (maxX - (maxX + minX) / 2);
-			scaleFactorY = (height * 0.5 - 20) / (maxY - (maxY + minY) / 2);
-
-			foreach (DictionaryEntry dictVert in Vertices)
-			{
-				Vertex current = (Vertex)dictVert.Value;
-				current.XPca = current.XPca * scaleFactorX + ((width * 0.5) - 5);
-				current.YPca = current.YPca * scaleFactorY + ((height * 0.5) - 5);
-			}
+		private static double fr(double x, double k)
+		{
+			return (-1*k*k/x);
 		}
 		#endregion
 	}

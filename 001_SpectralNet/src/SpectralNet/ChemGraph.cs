@@ -7,7 +7,7 @@ using CenterSpace.NMath.Core;
 
 namespace SpectralNet
 {
-public class ChemGraph 
+public partial class ChemGraph 
 {	
 	/// <summary>
 	/// Keys are vertex IDs, so each ID can be held by only one vertex and adding a duplicate ID
@@ -189,60 +189,6 @@ public class ChemGraph
         smallDisplayWidth = 450;
         pcaCalculated = false;
         submittedViaCommandLine = false;
-    }
-
-    /// <summary>
-    /// Breadth-first search over unmarked vertices, so each new start vertex begins a new
-    /// component. Marks are never cleared here, so a second call finds no unmarked vertices and
-    /// leaves the list empty unless marks are reset first.
-    /// </summary>
-    public void UpdateComponents()
-    {
-        _components = new ArrayList();
-        
-        
-        foreach (DictionaryEntry entry in _vertices)
-        {
-            Vertex curV = (Vertex)entry.Value;
-            if (curV.marked == false)
-            {
-                ConnectedComponent curCC = new ConnectedComponent();
-                Queue q = new Queue();
-                curV.marked = true;
-                q.Enqueue(curV);
-                while (q.Count > 0)
-                {
-                    Vertex v = (Vertex)q.Dequeue();
-                    curCC.addVertex(v);
-                    foreach (Vertex neighbor in v.ConnectedTo)
-                    {
-                        if (neighbor.marked == false)
-                        {
-                            neighbor.marked = true;
-                            q.Enqueue(neighbor);
-                        }
-                    }
-                }
-                // Runs only after the search has filled the component, because the matrix size and
-                // row order come from its sorted vertex list.
-                curCC.createAdjMatrix(curCC.Vertices.Count);
-                
-                curCC.Graph = this;
-                _components.Add(curCC);
-            }
-        }
-
-        // For computing internal calculations for each connected component object
-        foreach (ConnectedComponent cc in _components) 
-        {
-           // Components of three or fewer vertices never get spectra, path lengths or plot
-           // coordinates.
-           if (cc.NumVertices > 3) 
-                cc.calculateVertexComponentInformation(this.pb); 
-        }
-
-        
-                
     }
 
     /// Each collapsed node must have at least two nodes that have been collapsed into it.
@@ -457,9 +403,12 @@ public class ChemGraph
 
         //Because the sizes of the matrices are changing, we have to make a new matrix for the ConnectedComponent
         colCC.createAdjMatrix(collapsedV.ConnectedComponent.Vertices.Count);
-        // Runs without the size check in UpdateComponents, so even a small component gets full
-        // spectra here.
-        colCC.calculateVertexComponentInformation(this.pb);
+        // As in UpdateComponents, only a component of more than three vertices gets spectra.
+        if (colCC.NumVertices > 3)
+            colCC.calculateVertexComponentInformation(this.pb);
+        else
+            foreach (DictionaryEntry entry in colCC.Vertices)
+                ((Vertex)entry.Value).hasComponentInfo = false;
 
         return collapsedV;
     }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using CenterSpace.NMath.Core;
+using MathNet.Numerics.LinearAlgebra;
 
 namespace SpectralNet
 {
@@ -142,42 +143,6 @@ public partial class ConnectedComponent
         v.ConnectedComponent = this;
 	}
 
-	/// <summary>
-	/// Row and column order follow the sorted vertex list. An entry holds the edge weight, with no
-	/// edge stored as zero. The spectral arrays are sized to match.
-	/// </summary>
-	public void createAdjMatrix(int size) 
-	{
-		_adj = new SparseMatrix(size);
-		adjIVP = new double[size];  // adjacency stuff
-		lapIVP = new double[size];
-		normLapIVP = new double[size];
-		for (int j = 0; j < size; j++)
-		{
-			adjIVP[j] = 0;
-			lapIVP[j] = 0;
-			normLapIVP[j] = 0;
-		}
-		
-		int curAdjI = 0;
-		foreach (DictionaryEntry entry in _vertices) 
-		{
-			Vertex v = (Vertex)entry.Value;
-			ArrayList neighbors = v.ConnectedTo;
-			int curI = 0;
-			foreach (DictionaryEntry entry2 in _vertices) 
-			{
-				Vertex v2 = (Vertex)entry2.Value;
-				if (neighbors.Contains(v2))
-				{
-					_adj.setValue(curAdjI, curI, v.getEdgeWithVertex(v2).weight);
-				}
-				curI++;
-			}
-			curAdjI++;
-		}
-	}
-    
 
     public double MaxDegree 
     {
@@ -212,10 +177,12 @@ public partial class ConnectedComponent
     /// Update to-xy-plane-graph-coordinate method calls, as well.
     public void calculateVertexComponentInformation(ProgressBar pb)
     {
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Beginning");
         // Path lengths are skipped when doDijkstra is off, and then MinDist, MaxDist and AvgDist
         // stay unset.
         if (Graph.options.doDijkstra)
             findPathLengths();
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Shorted path lengths calculated");
         
         // Initialize the EigenInformation objects in each Vertex
         foreach (DictionaryEntry entry in _vertices)
@@ -227,18 +194,19 @@ public partial class ConnectedComponent
             v.LaplacianEigenInformation = new EigenInformation(_vertices.Count);
             v.NormalizedLaplacianEigenInformation = new EigenInformation(_vertices.Count);
         }
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Made space for eigeninformation");
         
         calculateEigenValues(EigenType.Adjacency);
-        // The progress bar is only touched for interactive runs, so pb may be null for
-        // command-line runs.
-        if (this.Graph.submittedViaCommandLine == false)
+        // The progress bar is null for command-line runs and on the web page.
+        if (pb != null)
             pb.Value = 30;
         calculateEigenValues(EigenType.Laplacian);
-        if (this.Graph.submittedViaCommandLine == false)
+        if (pb != null)
             pb.Value = 50;
         calculateEigenValues(EigenType.NormalizedLaplacian);
-        if (this.Graph.submittedViaCommandLine == false)
+        if (pb != null)
             pb.Value = 70;
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Eigeninformation calculated");
 
         foreach (DictionaryEntry entry in _vertices)
         {
@@ -249,6 +217,7 @@ public partial class ConnectedComponent
 
             v.hasComponentInfo = true;
         }
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Cluster coefficients set");
 
         // Plot coordinates depend on the values filled in above, so these calls must come after
         // them.
@@ -258,7 +227,64 @@ public partial class ConnectedComponent
         setEigenVectorCoords(EigenType.Laplacian);
         setEigenVectorCoords(EigenType.NormalizedLaplacian);
         calculateLaplacianGraphCoords();  
-              
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Graph coords for vertices set");
+        _traceContext?.Write("ConnectedComponent.calculateVertexComponentInformation", "Finished");
+    }
+
+    /// Eigenvalues of the adjacency, Laplacian (D - A) or normalized Laplacian matrix, as the
+    /// matrix exports write them, in ascending order. Column k of the eigenvectors is the unit
+    /// eigenvector of eigenvalue k, row i the i-th vertex of _vertices; IVP[k] = sum over i of v[i,k]^4.
+    private void calculateEigenValues(EigenType type)
+    {
+        int n = _vertices.Count;
+        Matrix<double> m = Matrix<double>.Build.Dense(n, n);
+        for (int i = 0; i < n; i++)
+        {
+            Vertex v1 = (Vertex)_vertices.GetByIndex(i);
+            for (int j = 0; j < n; j++)
+            {
+                double a = adj.getValue(i, j);
+                if (type == EigenType.Adjacency)
+                    m[i, j] = a;
+                else if (i == j)
+                    m[i, j] = (type == EigenType.Laplacian) ? v1.Degree : (v1.Degree != 0 ? 1 : 0);
+                else if (a != 0)
+                    m[i, j] = (type == EigenType.Laplacian) ? -a : -1 / Math.Sqrt(v1.Degree * ((Vertex)_vertices.GetByIndex(j)).Degree);
+            }
+        }
+
+        MathNet.Numerics.LinearAlgebra.Factorization.Evd<double> evd = m.Evd(Symmetricity.Symmetric);
+        DoubleVector eigens = new DoubleVector(n);
+        DoubleMatrix vectors = new DoubleMatrix(n, n);
+        double[] ivp = new double[n];
+        for (int k = 0; k < n; k++)
+        {
+            eigens[k] = evd.EigenValues[k].Real;
+            for (int i = 0; i < n; i++)
+            {
+                vectors[i, k] = evd.EigenVectors[i, k];
+                ivp[k] += Math.Pow(vectors[i, k], 4);
+            }
+        }
+
+        if (type == EigenType.Adjacency)
+        {
+            adjEigens = eigens;
+            adjEigenvectors = vectors;
+            adjIVP = ivp;
+        }
+        else if (type == EigenType.Laplacian)
+        {
+            lapEigens = eigens;
+            lapEigenvectors = vectors;
+            lapIVP = ivp;
+        }
+        else
+        {
+            normLapEigens = eigens;
+            normLapEigenvectors = vectors;
+            normLapIVP = ivp;
+        }
     }
 
     private void calculateLaplacianGraphCoords() 

@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	public partial class DataAnalyzer : Page
 	{
@@ -108,8 +108,8 @@ namespace SpectralNET
             foreach(DictionaryEntry entry in State.Graph.Vertices)
             {
                 Vertex v = (Vertex) entry.Value;
-                verticesLB.Items.Add(new ListItem(v.Label, v.ID.ToString()));
-                collapseLB.Items.Add(new ListItem(v.Label, v.ID.ToString()));
+                verticesLB.Items.Add(new System.Web.UI.WebControls.ListItem(v.Label, v.ID.ToString()));
+                collapseLB.Items.Add(new System.Web.UI.WebControls.ListItem(v.Label, v.ID.ToString()));
                 if (((Vertex)entry.Value).Label.Length > longString)
                     longString = ((Vertex)entry.Value).Label.Length;
             }
@@ -144,7 +144,7 @@ namespace SpectralNET
                 return;
             }
             ArrayList nodes = new ArrayList();
-            foreach (ListItem li in collapseLB.Items)
+            foreach (System.Web.UI.WebControls.ListItem li in collapseLB.Items)
             {
                 if (li.Selected)
                     nodes.Add(State.Graph.getVertex(Int32.Parse(li.Value)));
@@ -171,12 +171,13 @@ namespace SpectralNET
             }
             if (doFR.Checked)
             {
-                frGraph(State.Graph);
+                ChemGraph.frGraph(State.Graph);
+                ChemGraph.setupGraph(State.Graph);
                 updateVertexListBox();
             }
             else
             {
-                setupGraph(State.Graph);
+                ChemGraph.setupGraph(State.Graph);
                 updateVertexListBox();
             }
 

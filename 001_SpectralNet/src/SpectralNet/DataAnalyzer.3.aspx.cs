@@ -10,9 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Text;
 using System.IO;
 using System.Security.Cryptography;
-using NMath;
 
-namespace SpectralNET
+namespace SpectralNet
 {
     public partial class DataAnalyzer : System.Web.UI.Page
     {
@@ -28,6 +27,28 @@ namespace SpectralNET
             // file name never gets a '-'. For example, the bytes for -5 (0xFFFFFFFB) give
             // 0x7FFFFFFB = 2147483643.
             return BitConverter.ToInt32(buf, 0) & int.MaxValue;
+        }
+
+        // Two-level export options: a group's sub-options show only while its top box is checked.
+        protected void Unclick_outNode(Object sender, EventArgs e)
+        {
+            outNodeDegree.Visible = outNodeCK.Visible = outNodeAvgDist.Visible = outNodeMaxDist.Visible =
+                outNodeAdjEig.Visible = outNodeLapEig.Visible = outNodeNormLapEig.Visible = outNodeLLE.Visible = outNode.Checked;
+        }
+
+        protected void Unclick_outAdjEigenvalueInfo(Object sender, EventArgs e)
+        {
+            outAdjIVP.Visible = outAdjSpec.Visible = outAdjEigenvector.Visible = outAdjEigenvalueInfo.Checked;
+        }
+
+        protected void Unclick_outLapEigenvalueInfo(Object sender, EventArgs e)
+        {
+            outLapIVP.Visible = outLapSpec.Visible = outLapEigenvector.Visible = outLapEigenvalueInfo.Checked;
+        }
+
+        protected void Unclick_outNormLapEigenvalueInfo(Object sender, EventArgs e)
+        {
+            outNormLapIVP.Visible = outNormLapSpec.Visible = outNormLapEigenvector.Visible = outNormLapEigenvalueInfo.Checked;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 
-namespace SpectralNET
+namespace SpectralNet
 {
     public partial class DataAnalyzer : System.Web.UI.Page
     {
@@ -288,7 +288,7 @@ namespace SpectralNET
             {
                 // Zooming only changes the positions of the active display type. The other views
                 // keep their coordinates.
-                if( State.Graph.DisplayType == displayType.Adjacency )
+                if( State.Graph.DisplayType == displayType.Normal )
                 {
                     // re-position all the points based on the centering of the mouse click.
                     foreach( DictionaryEntry de in State.Graph.Vertices )
@@ -309,7 +309,7 @@ namespace SpectralNET
                     // The adjacency zoom moves every vertex in the graph, while the Laplacian and
                     // PCA zooms move only the selected component, because those views draw just
                     // that component.
-                    graphDisplay.ImageUrl = State.Graph.drawGraph();
+                    graphDisplay.ImageUrl = saveImage(State.Graph.drawGraph(), "graph");
                 }
                 else if( State.Graph.DisplayType == displayType.LaplacianLLE )
                 {
@@ -323,9 +323,9 @@ namespace SpectralNET
                         v.YLap *= zoomFactor;
                         v.YLap += State.Graph.mainDisplayHeight * .5 - e.Y * zoomFactor;
                     }
-                    // Only the Laplacian drawing gets the selected vertex and a physical output
-                    // folder, so the redraw depends on the selection as well as on the positions.
-                    laplacianDisplay.ImageUrl = selected.ConnectedComponent.drawLaplacianGraph( selected, Server.MapPath( "graphs/" ) );
+                    // Only the Laplacian drawing gets the selected vertex, so the redraw depends on
+                    // the selection as well as on the positions.
+                    laplacianDisplay.ImageUrl = saveImage(selected.ConnectedComponent.drawLaplacianGraph( selected ), "lap");
                 }
                 else
                 {
@@ -341,7 +341,7 @@ namespace SpectralNET
                         // though this is the PCA view.
                         v.YPca += State.Graph.mainDisplayHeight * .5 - e.Y * zoomFactor;
                     }
-                    pcaDisplay.ImageUrl = State.Graph.drawPcaGraph();
+                    pcaDisplay.ImageUrl = saveImage(State.Graph.drawPcaGraph(), "pca");
                 }
             }
         }
@@ -352,7 +352,7 @@ namespace SpectralNET
 
             // Reset restores the stored original coordinates for the active view only. This undoes
             // every zoom step at once, whatever zoom factors were used.
-            if( State.Graph.DisplayType == displayType.Adjacency )
+            if( State.Graph.DisplayType == displayType.Normal )
             {
                 // move all the points back to their original positions.
                 foreach( DictionaryEntry de in State.Graph.Vertices )
@@ -361,7 +361,7 @@ namespace SpectralNET
                     v.X = v.XOrig;
                     v.Y = v.YOrig;
                 }
-                graphDisplay.ImageUrl = State.Graph.drawGraph();
+                graphDisplay.ImageUrl = saveImage(State.Graph.drawGraph(), "graph");
             }
             else if( State.Graph.DisplayType == displayType.LaplacianLLE )
             {
@@ -372,7 +372,7 @@ namespace SpectralNET
                     v.XLap = v.XLapOrig;
                     v.YLap = v.YLapOrig;
                 }
-                laplacianDisplay.ImageUrl = selected.ConnectedComponent.drawLaplacianGraph( selected, Server.MapPath( "graphs/" ) );
+                laplacianDisplay.ImageUrl = saveImage(selected.ConnectedComponent.drawLaplacianGraph( selected ), "lap");
             }
             else
             {
@@ -383,8 +383,22 @@ namespace SpectralNET
                     v.XPca = v.XPcaOrig;
                     v.YPca = v.YPcaOrig;
                 }
-                pcaDisplay.ImageUrl = State.Graph.drawPcaGraph();
+                pcaDisplay.ImageUrl = saveImage(State.Graph.drawPcaGraph(), "pca");
             }
+        }
+        //*************************************************************
+        protected void gDisplay_Change( object sender, System.EventArgs e )
+        {
+            // The radios of pnlLaplacianRadio choose which view of the graph is shown.
+            if( rbDisplayLaplacian.Checked )
+                State.Graph.DisplayType = displayType.LaplacianLLE;
+            else if( rbDisplayPCA.Checked )
+                State.Graph.DisplayType = displayType.PCA;
+            else
+                State.Graph.DisplayType = displayType.Normal;
+            normalPanel.Visible = State.Graph.DisplayType == displayType.Normal;
+            laplacianPanel.Visible = State.Graph.DisplayType == displayType.LaplacianLLE;
+            pcaPanel.Visible = State.Graph.DisplayType == displayType.PCA;
         }
         //*************************************************************
         private void drawDegreeDistribution()

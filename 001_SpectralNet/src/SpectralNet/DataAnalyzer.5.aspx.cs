@@ -8,7 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	public partial class DataAnalyzer : System.Web.UI.Page
 	{
@@ -116,6 +116,19 @@ namespace SpectralNET
 			// file.
 			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
 			ib.ImageUrl = "graphs/" + picfilename;
+		}
+		
+		/// <summary>
+		/// Saves an image the model has drawn under graphs/, as the plots here are saved, and
+		/// returns its URL for an ImageUrl.
+		/// </summary>
+		private string saveImage(System.Drawing.Image pic, string name)
+		{
+			Random rand = new Random();
+			string picfilename = name + rand.Next() + ".gif";
+			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
+			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
+			return "graphs/" + picfilename;
 		}
 		
 		private void drawClusterCoefficient()

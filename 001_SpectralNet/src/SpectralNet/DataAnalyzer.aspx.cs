@@ -1,4 +1,4 @@
-namespace SpectralNET
+namespace SpectralNet
 {
 	using System;
 	using System.Collections;
@@ -15,6 +15,99 @@ namespace SpectralNET
 
 	public partial class DataAnalyzer : System.Web.UI.Page
 	{
+		/*
+		 * Build the graph chosen on the input form and show it
+		 */
+
+		protected void Submit_Click(object sender, System.EventArgs e)
+		{
+			Trace.Write("Submit_Click", "Beginning");
+			ChemGraph g;
+			parseError.Visible = false;
+			try 
+			{
+				if (inputFile.Checked)
+					g = generateGraphFromPajekFile(inputFileUpload.PostedFile);
+				else if (inputNodeEdges.Checked)
+					g = generateGraphFromNodeNodeWeightFile(inputNodeEdgesUpload.PostedFile);
+				else if (inputCorrelationMatrix.Checked)
+					g = generateGraphFromAdjacencyMatrixFile(inputCorrelationMatrixUpload.PostedFile, cbSquareAdjacencyMatrix.Checked, double.Parse(tbRelevanceThreshold.Text));
+				else if (inputRawData.Checked)
+					g = generateGraphFromRawInput(inputRawDataUpload.PostedFile);
+				else if (inputRandomER.Checked)
+					g = generateERGraph(int.Parse(erNumNodes.Text), double.Parse(erProbability.Text));
+				else if (inputRandomScaleFree.Checked)
+					g = generateScaleFreeGraph(int.Parse(sfNumNodes.Text), double.Parse(sfM.Text));
+				else if (inputRandomScaleFreeRewiring.Checked)
+					g = generateRewiringScaleFreeGraph(int.Parse(sfrwT.Text), int.Parse(sfrwM.Text), double.Parse(sfrwNewEdges.Text), double.Parse(sfrwRewire.Text));
+				else if (inputRandomHierarchical.Checked)
+					g = generateHierarchicalGraph(int.Parse(hierCS.Text), int.Parse(hierN.Text));
+				else if (inputRandomSmallWorld.Checked)
+					g = generateSmallWorldGraph(int.Parse(swN.Text), int.Parse(swK.Text), double.Parse(swP.Text));
+				else
+					throw new Exception("What kind of graph are you asking for?");
+			} 
+			catch (Exception ex) 
+			{
+				parseError.Visible = true;
+				lblError.Text = "Error generating graph: " + ex.Message;
+				return;
+			}
+			// the adjacency matrix parser shows its own error and returns null
+			if (g == null) 
+			{
+				return;
+			}
+			if (chemchem.Checked) 
+			{
+				g = ChemGraph.chemChemGraph(g, int.Parse(numSimilarities.SelectedValue));
+			}
+
+			// the page has no controls for these, so they are on, as for a file given on the command line
+			g.options.doFR = doFR.Checked;
+			g.options.doDijkstra = true;
+			g.options.doClusterCoeff = true;
+			g.UpdateComponents();
+			State.Graph = g;
+			foreach (DictionaryEntry de in g.Vertices) 
+			{
+				g.SelectedVertex = (Vertex)de.Value;
+				break;
+			}
+			updateVertexListBox();
+
+			if (doFR.Checked) 
+			{
+				ChemGraph.frGraph(g);
+			}
+			ChemGraph.setupGraph(g);
+			foreach (DictionaryEntry de in g.Vertices) 
+			{
+				Vertex v = (Vertex)de.Value;
+				v.XLapOrig = v.XLap;
+				v.YLapOrig = v.YLap;
+				v.XOrig = v.X;
+				v.YOrig = v.Y;
+			}
+			if (g.pcaCalculated) 
+			{
+				g.calculatePcaGraphCoords();
+				foreach (DictionaryEntry de in g.Vertices) 
+				{
+					Vertex v = (Vertex)de.Value;
+					v.XPcaOrig = v.XPca;
+					v.YPcaOrig = v.YPca;
+				}
+			}
+			rbDisplayPCA.Visible = g.pcaCalculated;
+
+			g.DisplayType = displayType.Normal;
+			changeVertexToCurrent();
+			importFile.Visible = false;
+			analysisDisplay.Visible = true;
+			Trace.Write("Submit_Click", "Finished");
+		}
+
 		/*
 		 * Generate Graph from Raw Data
 		 */

@@ -6,15 +6,12 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using NMath.Core;
-using NMath.Stats;
 using jmp = System.Drawing.Drawing2D;
 using System.Text;
 using System.IO;
 using System.Drawing.Imaging;
-using NMath.Matrix;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	public partial class DataAnalyzer : System.Web.UI.Page
 	{
@@ -426,7 +423,7 @@ namespace SpectralNET
         {
             Trace.Write("changeVertexToCurrent", "Vertex Changed to: " + State.Graph.SelectedVertex.Label + " (" + State.Graph.SelectedVertex.ID + ")");
             // changes the listboxes to reflect the new information
-            foreach (ListItem li in verticesLB.Items)
+            foreach (System.Web.UI.WebControls.ListItem li in verticesLB.Items)
             {
                 // List item values hold vertex IDs as text, so every item must have a numeric
                 // value or int.Parse throws.
@@ -446,12 +443,12 @@ namespace SpectralNET
             if (State.Graph.maxEdgeWeight == State.Graph.minEdgeWeight)
             {
                 foreach (Vertex ix in State.Graph.SelectedVertex.ConnectedTo)
-                    edgesLB.Items.Add(new ListItem(ix.Label, ix.ID.ToString()));
+                    edgesLB.Items.Add(new System.Web.UI.WebControls.ListItem(ix.Label, ix.ID.ToString()));
             }
             else
             {
                 foreach (Vertex ix in State.Graph.SelectedVertex.ConnectedTo)
-                    edgesLB.Items.Add(new ListItem(ix.Label + " [" + State.Graph.SelectedVertex.getEdgeWithVertex(ix).weight + "]", ix.ID.ToString()));
+                    edgesLB.Items.Add(new System.Web.UI.WebControls.ListItem(ix.Label + " [" + State.Graph.SelectedVertex.getEdgeWithVertex(ix).weight + "]", ix.ID.ToString()));
             }
             
             // turning on/off eigeninformation display, depending on size of connected component and the selected vertex's eigeninfo and pca stats.
@@ -507,9 +504,9 @@ namespace SpectralNET
             // so the URLs assigned below point at the fresh images.
             State.Graph.deleteFiles();
             // Draw the main graph
-            graphDisplay.ImageUrl = State.Graph.drawGraph();
+            graphDisplay.ImageUrl = saveImage(State.Graph.drawGraph(), "graph");
             // If it's been calculated, draw the PCA graph
-            if (State.Graph.pcaCalculated) pcaDisplay.ImageUrl = State.Graph.drawPcaGraph();
+            if (State.Graph.pcaCalculated) pcaDisplay.ImageUrl = saveImage(State.Graph.drawPcaGraph(), "pca");
             Trace.Write("changeVertexDisplay", "Graph drawn");
  
             // Changing labels
@@ -545,7 +542,7 @@ namespace SpectralNET
                 Trace.Write("changeVertexDisplay", "Eigeninformation drawn");
 
                 // drawing the custom graph
-                laplacianDisplay.ImageUrl = current.ConnectedComponent.drawLaplacianGraph(current, Server.MapPath("graphs/"));
+                laplacianDisplay.ImageUrl = saveImage(current.ConnectedComponent.drawLaplacianGraph(current), "lap");
                 Trace.Write("changeVertexDisplay", "Laplacian embedded graph drawn");
 
                 // changing label strings to reflect the new vertex's information
@@ -654,7 +651,7 @@ namespace SpectralNET
                 // Offers the values 1 to 99; the loop stops before 100.
                 for (int i = 1; i < 100; i++)
                 {
-                    numSimilarities.Items.Add(new ListItem(i.ToString(), i.ToString()));
+                    numSimilarities.Items.Add(new System.Web.UI.WebControls.ListItem(i.ToString(), i.ToString()));
                 }
 
                 normalPanel.Visible = true;

@@ -1,6 +1,6 @@
 using CenterSpace.NMath.Core;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	public class EigenInformation
 	{

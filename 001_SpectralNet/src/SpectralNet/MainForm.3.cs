@@ -79,8 +79,8 @@ namespace SpectralNet
 					break;
 				}
 				this.updateVertexListBox();
-				this.frGraph(this.graph);
-				this.setupGraph(this.graph);
+				ChemGraph.frGraph(this.graph);
+				ChemGraph.setupGraph(this.graph);
 				// Current layout positions are stored as originals so the view can later return to
 				// them.
 				foreach(DictionaryEntry de in this.graph.Vertices){
@@ -148,7 +148,7 @@ namespace SpectralNet
 			// The chem-chem step replaces the graph before the option flags and components are set
 			// on it.
 			if (this.chemchem.Checked) {
-					this.graph = this.chemChemGraph(this.graph);
+					this.graph = ChemGraph.chemChemGraph(this.graph, int.Parse(this.numSimilarities.Value.ToString()));
 			}
 
 		
@@ -177,10 +177,10 @@ namespace SpectralNet
 			this.pbMain.Value = 80;
 
 			if(this.doFR.Checked){
-				this.frGraph(this.graph);
-				this.setupGraph(this.graph);
+				ChemGraph.frGraph(this.graph);
+				ChemGraph.setupGraph(this.graph);
 			}else{
-				this.setupGraph(this.graph);
+				ChemGraph.setupGraph(this.graph);
 			}
 
 			foreach(DictionaryEntry de in this.graph.Vertices){

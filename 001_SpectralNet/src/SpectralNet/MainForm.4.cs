@@ -268,211 +268,6 @@ namespace SpectralNet
 		}
 		#endregion
 
-		#region Threshold and Weight the Parsed Chemical Graphs
-		/// <summary>
-		/// Takes a ChemGraph and generates a "thresholded" version using Milo-style <i>k</i>-thresholding.
-		/// </summary>
-		/// <param name="original">The original ChemGraph.</param>
-		/// <returns>The thresholded graph.</returns>
-		private ChemGraph chemChemGraph(ChemGraph original)
-		{
-			ChemGraph g;
-			// Generate the set of chemical nodes
-			ArrayList chemNodes = new ArrayList();
-			foreach(DictionaryEntry de in original.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-				if(v.isChemical)
-					chemNodes.Add(v);
-			}	
-			// Add the connections as stated by the paper
-			g = new ChemGraph(chemNodes.Count, graphDisplay.Width, graphDisplay.Height);
-			g.isBipartite = false;
-			foreach(Vertex v in chemNodes)
-				g.addVertex(v.ID,v.Label,v.isChemical);
-			// This is the minimum number of shared neighbours a pair of chemical vertices needs
-			// before it gets an edge.
-			int numSimilarities = int.Parse(this.numSimilarities.Value.ToString());
-			foreach(DictionaryEntry de1 in original.Vertices)
-			{
-				Vertex v1 = (Vertex)de1.Value;
-				if(v1.isChemical)
-				{
-					foreach(DictionaryEntry de2 in original.Vertices)
-					{
-						Vertex v2 = (Vertex)de2.Value;
-						int numSimilarCellulars = 0;
-						double summedWeights = 0;
-						// Pairs that are already directly connected are skipped. The pair is
-						// visited in both orders, so addEdge is called twice for each qualifying
-						// pair.
-						if(v1 != v2 && !v1.ConnectedTo.Contains(v2))
-						{
-							foreach(Vertex v3 in v2.ConnectedTo)
-							{
-								// if these Osprey vertices are connected to the same cellular vertex, add an edge between them
-								if(v1.ConnectedTo.Contains(v3))
-								{
-									numSimilarCellulars++;
-									// get the weighted relationship between v1 and v3
-									double w13 = v1.getEdgeWithVertex(v3).weight;
-									// get the weighted relationship between v2 and v3
-									double w23 = v2.getEdgeWithVertex(v3).weight;
-									// multiply them together, per the paper
-									summedWeights += (w13*w23);
-								}
-							}
-							// add a weighted edge between the nodes if they have the same number of similarities
-							if(numSimilarCellulars >= numSimilarities)
-								g.addEdge(v1.ID,v2.ID,"",summedWeights);
-						}
-					}
-				}
-			}
-			return g;
-		}
-
-		private void setupGraph(ChemGraph g)
-		{
-			double ws = 1;
-			double hs = 1;
-			int width = graphDisplay.Width;
-			int height = graphDisplay.Height;
-
-			double xmin = double.MaxValue;
-			double xmax = double.MinValue;
-			double ymin = double.MaxValue;
-			double ymax = double.MinValue;
-			foreach(DictionaryEntry de in g.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-				if(v.X < xmin)
-					xmin = v.X;
-				if(v.X > xmax)
-					xmax = v.X;
-				if(v.Y < ymin)
-					ymin = v.Y;
-				if(v.Y > ymax)
-					ymax = v.Y;
-			}
-			foreach(DictionaryEntry de in g.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-				// This centres the bounding box on the origin before scaling.
-				v.X -= (xmax+xmin)/2.0;
-				v.Y -= (ymax+ymin)/2.0;
-			}
-			// After centring, xmax minus the centre is half the x-span, so the layout fills the
-			// display less a 20-pixel margin. If all vertices share one X value, this divides by
-			// zero.
-			ws = (width*0.5-20)/(xmax-(xmax+xmin)/2.0);
-			hs = (height*0.5-20)/(ymax-(ymax+ymin)/2.0);
-			foreach(DictionaryEntry de in g.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-				v.X = v.X*ws + (width*0.5-5);
-				v.Y = v.Y*hs + (height*0.5-5);
-			}
-		}
-		#endregion
-
-		#region My Force-Directed Layout algorithm
-		/// <summary>
-		/// The Force-Directed Layout algorithm, Fruchterman-Reingold style. Positions the nodes so it looks nice.
-		/// </summary>
-		/// <param name="g"></param>
-		protected void frGraph(ChemGraph g)
-		{
-			// size of the space
-			int area = (g.mainDisplayWidth-40)*(g.mainDisplayHeight-40);
-			// width of a spring, derived from F-R algorithm
-			double k = Math.Sqrt((double)(area/g.Vertices.Count));
-			
-			// "temperature" model for the spring system
-			double temperature = 80;
-			// The temperature caps how far a vertex can move in one pass. It falls from 80 until
-			// it is 2 or below, which ends the loop.
-			while(temperature>2)
-			{
-				foreach(DictionaryEntry de in g.Vertices)
-				{
-					Vertex v = (Vertex)de.Value;
-					double deltax = 0, deltay = 0, delta = 0;
-					v.dispX = 0;
-					v.dispY = 0;
-					// calculate repelling forces.
-					foreach(DictionaryEntry de2 in g.Vertices)
-					{
-						Vertex u = (Vertex)de2.Value;
-						if(v!=u)
-						{
-							deltax = v.X - u.X;
-							deltay = v.Y - u.Y;
-							delta = Math.Sqrt(deltax*deltax+deltay*deltay);
-							// fr is negative, so adding it pushes v away from u. Two vertices at
-							// the same point give delta = 0 and NaN displacements.
-							v.dispX = v.dispX + (deltax/delta)*fr(delta,k);
-							v.dispY = v.dispY + (deltay/delta)*fr(delta,k);
-						}
-					}
-				}
-				// calculate attractive forces (only along edges)
-				foreach(Edge e in g.Edges)
-				{
-					// actually ignore recursive edge definitions
-					if(e.v1 != e.v2)
-					{
-						double deltax = 0, deltay = 0, delta = 0;
-						deltax = e.v1.X - e.v2.X;
-						deltay = e.v1.Y - e.v2.Y;
-						delta = Math.Sqrt(deltax*deltax+deltay*deltay);
-						// The pull is applied to both endpoints in equal and opposite amounts,
-						// growing with the square of the distance.
-						e.v1.dispX = e.v1.dispX - ((deltax/delta)*fa(delta,k));
-						e.v1.dispY = e.v1.dispY - ((deltay/delta)*fa(delta,k));
-						e.v2.dispX = e.v2.dispX + ((deltax/delta)*fa(delta,k));
-						e.v2.dispY = e.v2.dispY + ((deltay/delta)*fa(delta,k));
-					}
-				}
-				// change locations of vertices based on displacement forces
-				foreach(DictionaryEntry de in g.Vertices)
-				{
-					Vertex v = (Vertex)de.Value;
-					double delta = Math.Sqrt(v.dispX*v.dispX+v.dispY*v.dispY);
-					v.X = v.X + (v.dispX/delta)*(Math.Min(delta,temperature));
-					v.Y = v.Y + (v.dispY/delta)*(Math.Min(delta,temperature));
-					// Positions are clamped to a box centred on the origin, and setupGraph later
-					// maps that box onto the display.
-					v.X = Math.Min((double)(g.mainDisplayWidth-40)*0.5,Math.Max(-1*(g.mainDisplayWidth-40)*0.5,v.X));
-					v.Y = Math.Min((double)(g.mainDisplayHeight-40)*0.5,Math.Max(-1*(g.mainDisplayHeight-40)*0.5,v.Y));
-				}
-				// lower temperature model
-				if(temperature >= 20)
-				{
-					temperature = 0.8*temperature;
-				}
-				else if(temperature < 25 && temperature >= 5)
-				{
-					temperature = 0.87*temperature;
-				}
-				else if(temperature < 5)
-				{
-					temperature = 0.95*temperature;
-				}
-			}	// end while(temperature>2)
-		}
-
-		private double fa(double x, double k)
-		{
-			return x*x/k;
-		}
-
-		private double fr(double x, double k)
-		{
-			return (-1*k*k/x);
-		}
-		#endregion
-
 		/// <summary>
 		/// Updates the vertex list boxes for new graphs.
 		/// </summary>
@@ -530,6 +325,37 @@ namespace SpectralNet
 			laplacianDisplay.Image = (Image)graph.SelectedVertex.ConnectedComponent.drawLaplacianGraph(graph.SelectedVertex);
 			if(graph.pcaCalculated)
 				pcaDisplay.Image = (Image)graph.drawPcaGraph();
+		}
+
+		protected void Vertex_Select(object sender, EventArgs e)
+		{
+			// Both lists hold the vertex ID as the item value; in edgesLB it is the neighbour's ID.
+			// The handlers are detached because changeVertexToCurrent changes both lists.
+			this.verticesLB.SelectedIndexChanged -= new EventHandler(Vertex_Select);
+			this.edgesLB.SelectedIndexChanged -= new EventHandler(Vertex_Select);
+			this.graph.SelectedVertex = this.graph.getVertex(Int32.Parse((string)((ListBox)sender).SelectedValue));
+			this.changeVertexToCurrent();
+			this.verticesLB.SelectedIndexChanged += new EventHandler(Vertex_Select);
+			this.edgesLB.SelectedIndexChanged += new EventHandler(Vertex_Select);
+		}
+
+		protected void gDisplay_Change(object sender, EventArgs e)
+		{
+			RadioButton rb = (RadioButton)sender;
+			// The radio being unchecked raises the event too; only the checked one sets the view.
+			if(!rb.Checked)
+				return;
+			graphDisplay.Visible = (rb == rbDisplayMain);
+			laplacianDisplay.Visible = (rb == rbDisplayLaplacian);
+			pcaDisplay.Visible = (rb == rbDisplayPCA);
+			if(rb == rbDisplayLaplacian)
+				graph.DisplayType = displayType.LaplacianLLE;
+			else if(rb == rbDisplayPCA)
+				graph.DisplayType = displayType.PCA;
+			else
+				graph.DisplayType = displayType.Normal;
+			// Only the embeddings have the third coordinate a VRML export needs.
+			btnExportVRML.Enabled = (rb != rbDisplayMain);
 		}
 
 		#region Clickable event handlers 
@@ -937,6 +763,81 @@ namespace SpectralNet
 				}
 				changeVertexDisplay( graph.SelectedVertex.ID );
 			}
+		}
+
+		/// <summary>
+		/// Draws the views, plots and labels of the display panel for the vertex with the given ID.
+		/// </summary>
+		void changeVertexDisplay(int id)
+		{
+			Vertex current = (Vertex)graph.Vertices[id];
+
+			graphDisplay.Image = (Image)graph.drawGraph();
+			if(graph.pcaCalculated)
+				pcaDisplay.Image = (Image)graph.drawPcaGraph();
+
+			vDegree.Text = "Degree: " + current.Degree;
+
+			// The plots and eigen labels exist only for components whose spectra were computed.
+			if(current.hasComponentInfo)
+			{
+				pnlShowComponent.Visible = false;
+				pnlVertexComponentInfo.Visible = true;
+				pnlComponent.Visible = true;
+
+				graphDegreeDistribution.Image = drawDegreeDistribution();
+				graphClusterCoefficient.Image = drawClusterCoefficient();
+				graphPathLength.Image = drawAveragePathLength();
+
+				drawSpectralGraph(adjSpec, EigenType.Adjacency);
+				drawSpectralGraph(lapSpec, EigenType.Laplacian);
+				drawSpectralGraph(normLapSpec, EigenType.NormalizedLaplacian);
+
+				drawEigenvalues(adjacencyEigenvalues, EigenType.Adjacency);
+				drawEigenvalues(laplacianEigenvalues, EigenType.Laplacian);
+				drawEigenvalues(normLaplacianEigenvalues, EigenType.NormalizedLaplacian);
+
+				drawEigenvectors(adjacencyEigenvectorZero, EigenType.Adjacency, 0);
+				drawEigenvectors(adjacencyEigenvectorOne, EigenType.Adjacency, 1);
+				drawEigenvectors(adjacencyEigenvectorTwo, EigenType.Adjacency, 2);
+				drawEigenvectors(adjacencyEigenvectorThree, EigenType.Adjacency, 3);
+				drawEigenvectors(laplacianEigenvectorZero, EigenType.Laplacian, 0);
+				drawEigenvectors(laplacianEigenvectorOne, EigenType.Laplacian, 1);
+				drawEigenvectors(laplacianEigenvectorTwo, EigenType.Laplacian, 2);
+				drawEigenvectors(laplacianEigenvectorThree, EigenType.Laplacian, 3);
+				drawEigenvectors(normLaplacianEigenvectorZero, EigenType.NormalizedLaplacian, 0);
+				drawEigenvectors(normLaplacianEigenvectorOne, EigenType.NormalizedLaplacian, 1);
+				drawEigenvectors(normLaplacianEigenvectorTwo, EigenType.NormalizedLaplacian, 2);
+				drawEigenvectors(normLaplacianEigenvectorThree, EigenType.NormalizedLaplacian, 3);
+
+				drawIVP(adjIVP, EigenType.Adjacency);
+				drawIVP(lapIVP, EigenType.Laplacian);
+				drawIVP(normLapIVP, EigenType.NormalizedLaplacian);
+
+				laplacianDisplay.Image = (Image)current.ConnectedComponent.drawLaplacianGraph(current);
+
+				vCC.Text = "C(k): " + current.ClusterCoeff;
+				vDist.Text = "Dist(min,max,avg) = (" + truncateDecimal(current.MinDist.ToString(),7) + "," + truncateDecimal(current.MaxDist.ToString(),7) + "," + truncateDecimal(current.AvgDist.ToString(),7) + ")";
+				vAdjE0.Text = truncateDecimal(current.getAdjacencyEigenvalue(0).ToString(),10);
+				vAdjE1.Text = truncateDecimal(current.getAdjacencyEigenvalue(1).ToString(),10);
+				vAdjE2.Text = truncateDecimal(current.getAdjacencyEigenvalue(2).ToString(),10);
+				vAdjE3.Text = truncateDecimal(current.getAdjacencyEigenvalue(3).ToString(),10);
+				vLapE0.Text = truncateDecimal(current.getLaplacianEigenvalue(0).ToString(),10);
+				vLapE1.Text = truncateDecimal(current.getLaplacianEigenvalue(1).ToString(),10);
+				vLapE2.Text = truncateDecimal(current.getLaplacianEigenvalue(2).ToString(),10);
+				vLapE3.Text = truncateDecimal(current.getLaplacianEigenvalue(3).ToString(),10);
+				vNormLapE0.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(0).ToString(),10);
+				vNormLapE1.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(1).ToString(),10);
+				vNormLapE2.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(2).ToString(),10);
+				vNormLapE3.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(3).ToString(),10);
+			}
+			else
+			{
+				pnlShowComponent.Visible = true;
+				pnlVertexComponentInfo.Visible = false;
+				pnlComponent.Visible = false;
+			}
+			vName.Text = current.Label;
 		}
 
 		#region Math Utility Methods

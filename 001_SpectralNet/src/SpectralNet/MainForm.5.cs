@@ -94,10 +94,10 @@ namespace SpectralNet
 
 			if (doFR.Checked)
 			{
-				frGraph(graph);
+				ChemGraph.frGraph(graph);
 			}
 
-			setupGraph(graph);
+			ChemGraph.setupGraph(graph);
 			updateVertexListBox();
 
 			changeVertexToCurrent();

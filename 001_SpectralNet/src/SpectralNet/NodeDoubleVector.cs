@@ -1,6 +1,6 @@
 using System;
 
-namespace SpectralNET
+namespace SpectralNet
 {
 	/// A Vector of Doubles, optionally tied to a node of the graph
 	public class NodeDoubleVector

@@ -1,4 +1,4 @@
-namespace SpectralNET
+namespace SpectralNet
 {
 	using System.Collections;
 

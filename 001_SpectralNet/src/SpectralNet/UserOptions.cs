@@ -1,6 +1,3 @@
-using NMathCore;
-using NMathStats;
-
 namespace SpectralNet {
  /// <summary>
  /// Switches for the optional analyses: FR layout, Dijkstra distances, and clustering coefficients.
