@@ -42,9 +42,9 @@ namespace CenterSpace.NMath.Stats.Tests
       Assert.Equal(1.983636363636, slope.Value, 1e-10);
       Assert.Equal(0.040206080705, slope.StandardError, 1e-11);
       Assert.Equal(49.3367254126, slope.TStatistic(0.0), 1e-8);
-      Interval ci = slope.ConfidenceInterval(0.05);
-      Assert.Equal(1.890920975271, ci.Min, 1e-9);
-      Assert.Equal(2.076351752001, ci.Max, 1e-9);
+      string[] ends = slope.ConfidenceInterval(0.05).ToString().Trim('[', ']').Split(',');
+      Assert.Equal(1.890920975271, double.Parse(ends[0]), 1e-9);
+      Assert.Equal(2.076351752001, double.Parse(ends[1]), 1e-9);
     }
 
     [Fact]

@@ -25,14 +25,6 @@ public class Interval {
     max_ = Math.Max(a, b);
   }
 
-  public double Min {
-    get { return min_; }
-  }
-
-  public double Max {
-    get { return max_; }
-  }
-
   public override string ToString() {
     return String.Format("[{0}, {1}]", min_, max_);
   }
