@@ -595,5 +595,69 @@ public partial class ChemGraph
 
 
 
+    /// <summary>
+    /// The main view: every vertex at (X, Y).
+    /// </summary>
+    public Image drawGraph()
+    {
+        return drawView(this.Vertices.Values, this.Edges, displayType.Normal, this.SelectedVertex);
+    }
+
+    /// <summary>
+    /// The PCA view: every vertex at (XPca, YPca).
+    /// </summary>
+    public Image drawPcaGraph()
+    {
+        return drawView(this.Vertices.Values, this.Edges, displayType.PCA, this.SelectedVertex);
+    }
+
+    /// <summary>
+    /// Draws the vertices and edges on a mainDisplayWidth x mainDisplayHeight bitmap at the
+    /// coordinates of the given view. An edge at the selected vertex shows if drawConnectedEdges,
+    /// any other if drawOtherEdges, grey from 0.8 (lightest) to 0.2 (heaviest) as in the VRML
+    /// export. Markers are centred on the coordinates, where Image_Clicked looks for them; the
+    /// selected vertex is red and drawn last, the others dark blue.
+    /// </summary>
+    public Bitmap drawView(ICollection vertices, ArrayList edges, displayType type, Vertex selected)
+    {
+        Bitmap bmp = new Bitmap(mainDisplayWidth, mainDisplayHeight);
+        Graphics g = Graphics.FromImage(bmp);
+        g.FillRectangle(Brushes.White, 0, 0, mainDisplayWidth, mainDisplayHeight);
+        g.DrawRectangle(Pens.Gray, 0, 0, mainDisplayWidth - 1, mainDisplayHeight - 1);
+
+        double min = minEdgeWeight;
+        double max = maxEdgeWeight;
+        foreach (Edge edge in edges)
+        {
+            bool connected = (edge.v1 == selected || edge.v2 == selected);
+            if ((connected && !drawConnectedEdges) || (!connected && !drawOtherEdges))
+                continue;
+            double col = (min == max) ? 0.4 : 0.8 - ((edge.weight - min) / (max - min)) * 0.6;
+            Pen pen = new Pen(Color.FromArgb((int)(col * 255), (int)(col * 255), (int)(col * 255)), 1);
+            g.DrawLine(pen, viewPoint(edge.v1, type), viewPoint(edge.v2, type));
+            pen.Dispose();
+        }
+
+        Brush blueBrush = new SolidBrush(Color.FromArgb(0, 51, 153));
+        foreach (Vertex v in vertices)
+        {
+            PointF p = viewPoint(v, type);
+            g.FillEllipse(blueBrush, p.X - 3, p.Y - 3, 6, 6);
+        }
+        PointF s = viewPoint(selected, type);
+        g.FillEllipse(new SolidBrush(Color.FromArgb(255, 51, 0)), s.X - 4, s.Y - 4, 8, 8);
+        g.Dispose();
+        return bmp;
+    }
+
+    private static PointF viewPoint(Vertex v, displayType type)
+    {
+        if (type == displayType.PCA)
+            return new PointF((float)v.XPca, (float)v.YPca);
+        if (type == displayType.LaplacianLLE)
+            return new PointF((float)v.XLap, (float)v.YLap);
+        return new PointF((float)v.X, (float)v.Y);
+    }
+
 } // End ChemGraph class
 } // End SpectralNet namespace

@@ -702,5 +702,14 @@ public partial class ConnectedComponent
         yVal = chemical * root;
 	}
 	
+    /// <summary>
+    /// The Laplacian embedding of this component: its vertices at (XLap, YLap), which stay 0 for
+    /// a component too small to have spectra.
+    /// </summary>
+    public System.Drawing.Image drawLaplacianGraph(Vertex selected)
+    {
+        return this.Graph.drawView(this.Vertices.Values, this.Edges, displayType.LaplacianLLE, selected);
+    }
+
 } // End ConnectedComponent class
 } // End SpectralNet namespace

@@ -63,7 +63,7 @@ namespace SpectralNet
 				g = ChemGraph.chemChemGraph(g, int.Parse(numSimilarities.SelectedValue));
 			}
 
-			// the page has no controls for these, so they are on, as for a file given on the command line
+			// shortest paths and cluster coefficients have no control on the page: on, as for a file given on the command line
 			g.options.doFR = doFR.Checked;
 			g.options.doDijkstra = true;
 			g.options.doClusterCoeff = true;

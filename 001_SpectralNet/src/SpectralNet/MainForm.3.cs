@@ -140,8 +140,6 @@ namespace SpectralNet
 				return;
 			}
 
-			this.graph.pb = pbMain;
-
 			this.pbMain.Value = 10;
 
 			
@@ -150,6 +148,7 @@ namespace SpectralNet
 			if (this.chemchem.Checked) {
 					this.graph = ChemGraph.chemChemGraph(this.graph, int.Parse(this.numSimilarities.Value.ToString()));
 			}
+			this.graph.pb = pbMain;
 
 		
 			

@@ -447,6 +447,238 @@ namespace SpectralNet
 			ib.Image = bmp;
 		}
 
+		private void drawEigenvalues(PictureBox ib, EigenType eigenType)
+		{
+			ConnectedComponent c = graph.SelectedVertex.ConnectedComponent;
+
+			int Width = ib.Width;
+			int Height = ib.Height;
+
+			Bitmap bmp = new Bitmap(Width, Height);
+			Graphics g = Graphics.FromImage(bmp);
+
+			ArrayList al = new ArrayList(c.NumVertices);
+
+			for (int i = 0; i < c.NumVertices; i++)
+			{
+				switch (eigenType)
+				{
+					case EigenType.Adjacency:
+						al.Add(c.adjEigens[i]);
+						break;
+					case EigenType.Laplacian:
+						al.Add(c.lapEigens[i]);
+						break;
+					case EigenType.NormalizedLaplacian:
+						al.Add(c.normLapEigens[i]);
+						break;
+				}
+			}
+
+			// Sorted, the list index is the x order of the plot and its ends are the axis range.
+			al.Sort();
+
+			double minEigen = (double)al[0];
+			double maxEigen = (double)al[al.Count - 1];
+
+			g.FillRectangle(whiteBrush, 0, 0, Width, Height);
+			g.DrawRectangle(grayPen, 0, 0, Width - 1, Height - 1);
+
+			g.DrawLine(bigBlackPen, 30, Height - 30, Width - 20, Height - 30);
+			g.DrawLine(bigBlackPen, 30, Height - 30, 30, 30);
+			g.DrawString("Eigenvalue", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(Width / 2 - 30, Height - 27));
+			g.DrawString("\u03bb", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(5, Height / 2 - 5));
+
+			g.DrawString(((int)minEigen).ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(26 - ((int)minEigen).ToString().Length * 8, Height - 38));
+			g.DrawString(((int)maxEigen).ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(26 - ((int)maxEigen).ToString().Length * 8, 27));
+			g.DrawString("1", new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(27, Height - 27));
+			g.DrawString(al.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(Width - 42, Height - 27));
+
+			for (int i = 0; i < al.Count; i++)
+			{
+				// Same spacing as the eigenvector plots, x = 32 + (i/n)*(Width - 60); the largest
+				// eigenvalue is at the top.
+				double x = 32 + ((double)i / al.Count) * (Width - 60);
+				double y = 30 + ((maxEigen - (double)al[i]) / (maxEigen - minEigen)) * (Height - 60) - 2;
+				g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
+			}
+
+			ib.Image = bmp;
+		}
+
+		private void drawSpectralGraph(PictureBox ib, EigenType eigenType)
+		{
+			ConnectedComponent c = graph.SelectedVertex.ConnectedComponent;
+
+			int Width = ib.Width;
+			int Height = ib.Height;
+
+			Bitmap bmp = new Bitmap(Width, Height);
+			Graphics g = Graphics.FromImage(bmp);
+
+			g.FillRectangle(whiteBrush, 0, 0, Width, Height);
+			g.DrawRectangle(grayPen, 0, 0, Width - 1, Height - 1);
+
+			g.DrawLine(bigBlackPen, 30, Height - 30, Width - 20, Height - 30);
+			g.DrawLine(bigBlackPen, 30, Height - 30, 30, 30);
+			g.DrawString("\u03bb/\u221a(Np(1-p))", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(Width / 2 - 3, Height - 27));
+			g.DrawString("\u03c1\u221a", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(7, Height / 2 - 23));
+
+			// One point per eigenvalue: x = lambda/sqrt(Np(1-p)), y = p*sqrt(Np(1-p)).
+			double[] xs = new double[c.NumVertices];
+			double[] ys = new double[c.NumVertices];
+			double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue;
+			bool negLambda;
+
+			for (int i = 0; i < c.NumVertices; i++)
+			{
+				c.getSpectralDensityValues(eigenType, i, out xs[i], out ys[i], out negLambda);
+				if (negLambda)
+				{
+					g.DrawString("Warning: absolute value of radicand required", new Font(FontFamily.GenericSansSerif, 7, FontStyle.Regular), blackBrush, new PointF(35, 35));
+				}
+
+				minX = Math.Min(minX, xs[i]);
+				maxX = Math.Max(maxX, xs[i]);
+				minY = Math.Min(minY, ys[i]);
+				maxY = Math.Max(maxY, ys[i]);
+			}
+
+			for (int i = 0; i < c.NumVertices; i++)
+			{
+				double x = 32 + (1.0 - (maxX - xs[i]) / (maxX - minX)) * (Width - 60);
+				double y = 28 + ((maxY - ys[i]) / (maxY - minY)) * (Height - 60);
+				g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
+			}
+
+			g.DrawString(minY.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(7, Height - 50));
+			g.DrawString(maxY.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(7, 17));
+			g.DrawString(minX.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(17, Height - 27));
+			g.DrawString(maxX.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(Width - 52, Height - 27));
+
+			ib.Image = bmp;
+		}
+
+		private void drawEigenvectors(PictureBox ib, EigenType eigenType, int which)
+		{
+			Vertex v = graph.SelectedVertex;
+			ConnectedComponent c = v.ConnectedComponent;
+
+			int Width = ib.Width;
+			int Height = ib.Height;
+
+			Bitmap bmp = new Bitmap(Width, Height);
+			Graphics g = Graphics.FromImage(bmp);
+
+			// Sort_Changed keeps the sort mode in the Tag: "value" or "degree".
+			bool sortEigen = ((string)ib.Tag != "degree");
+
+			ArrayList al = new ArrayList(c.Vertices.Values);
+
+			// Sorting by the eigenvector first gives the axis range; the list is sorted again by
+			// degree if that was chosen, and its order then gives the x positions.
+			al.Sort(new sortByEigenvector(eigenType, which));
+
+			double smallest = 0, largest = 0;
+			Vertex first = (Vertex)al[0];
+			Vertex last = (Vertex)al[al.Count - 1];
+
+			switch (eigenType)
+			{
+				case EigenType.Adjacency:
+					smallest = first.getAdjacencyEigenvalue(which);
+					largest = last.getAdjacencyEigenvalue(which);
+					break;
+				case EigenType.Laplacian:
+					smallest = first.getLaplacianEigenvalue(which);
+					largest = last.getLaplacianEigenvalue(which);
+					break;
+				case EigenType.NormalizedLaplacian:
+					smallest = first.getNormalizedLaplacianEigenvalue(which);
+					largest = last.getNormalizedLaplacianEigenvalue(which);
+					break;
+			}
+
+			if (!sortEigen)
+			{
+				al.Sort(new sortByDegree());
+			}
+
+			g.FillRectangle(whiteBrush, 0, 0, Width, Height);
+			g.DrawRectangle(grayPen, 0, 0, Width - 1, Height - 1);
+
+			g.DrawLine(bigBlackPen, 30, Height - 30, Width - 20, Height - 30);
+			g.DrawLine(bigBlackPen, 30, Height - 30, 30, 30);
+			g.DrawString("\u03bb", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(3, Height / 2 - 5));
+			g.DrawString(smallest.ToString().Substring(0, Math.Min(smallest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(3, Height - 38));
+			g.DrawString(largest.ToString().Substring(0, Math.Min(largest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(3, 27));
+
+			double minDegree = ((Vertex)al[0]).Degree;
+			double maxDegree = ((Vertex)al[al.Count - 1]).Degree;
+
+			if (sortEigen)
+			{
+				g.DrawString("Node (sorted by \u03bb)", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(Width / 2 - 30, Height - 27));
+			}
+			else
+			{
+				g.DrawString("Node (sorted by degree)", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, new PointF(Width / 2 - 30, Height - 27));
+				g.DrawString(((Vertex)al[0]).ConnectedTo.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(27, Height - 27));
+				g.DrawString(((Vertex)al[al.Count - 1]).ConnectedTo.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, new PointF(Width - 42, Height - 27));
+			}
+
+			// x is written into each vertex's eigen information, where eigenGraph_Clicked reads it;
+			// y was set with the spectra.
+			EigenInformation selected = null;
+			for (int i = 0; i < al.Count; i++)
+			{
+				Vertex thisVertex = (Vertex)al[i];
+				EigenInformation ei = null;
+
+				switch (eigenType)
+				{
+					case EigenType.Adjacency:
+						ei = thisVertex.AdjacencyEigenInformation;
+						break;
+					case EigenType.Laplacian:
+						ei = thisVertex.LaplacianEigenInformation;
+						break;
+					case EigenType.NormalizedLaplacian:
+						ei = thisVertex.NormalizedLaplacianEigenInformation;
+						break;
+				}
+
+				// By value the rank sets x; by degree x is a linear map of the degree, centred
+				// when all degrees are equal.
+				if (sortEigen)
+				{
+					ei.x[which] = 32 + ((double)i / al.Count) * (Width - 60);
+				}
+				else if (minDegree == maxDegree)
+				{
+					ei.x[which] = 30 + 0.5 * (Width - 60);
+				}
+				else
+				{
+					ei.x[which] = 32 + ((thisVertex.Degree - minDegree) / (maxDegree - minDegree)) * (Width - 60);
+				}
+
+				if (thisVertex == v)
+				{
+					selected = ei;
+				}
+				else
+				{
+					g.DrawEllipse(grayPen, (int)ei.x[which], (int)ei.y[which], 4, 4);
+				}
+			}
+
+			// The selected vertex is drawn last, filled red and centred over its 4x4 outline.
+			g.FillEllipse(redBrush, (int)selected.x[which] - 1, (int)selected.y[which] - 1, 6, 6);
+
+			ib.Image = bmp;
+		}
+
 		private Bitmap drawDegreeDistribution()
 		{
 			Vertex v = graph.SelectedVertex;
