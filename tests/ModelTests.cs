@@ -168,6 +168,19 @@ namespace SpectralNet.Tests
     }
 
     [Fact]
+    public void ForceDirectedLayoutKeepsVerticesApart()
+    {
+      // Every pair repels, so no two vertices meet before setupGraph scales the layout.
+      ChemGraph g = Graph(7, "0-1 1-2 2-3 3-4 4-0 0-2 5-6");
+      ChemGraph.frGraph(g);
+      Vertex[] vs = g.Vertices.Values.Cast<Vertex>().ToArray();
+      foreach (Vertex a in vs)
+        foreach (Vertex b in vs)
+          if (a != b)
+            Assert.True(Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y)) > 50);
+    }
+
+    [Fact]
     public void SpectralDensityOfTheLaplacian()
     {
       ChemGraph p = Graph(4, "0-1 1-2 2-3");
@@ -195,8 +208,9 @@ namespace SpectralNet.Tests
       Assert.Equal(1, c.getEdgeWithVertex(c).weight);
       Assert.Equal(5, c.ConnectedComponent.adjEigens.Length);
       Assert.True(c.hasComponentInfo);
-      // 5's only neighbour has a self-loop: 1/0 is stored as NaN, not infinity.
+      // 5 has one neighbour (with a self-loop, which is no link): NaN.
       Assert.True(double.IsNaN(g.getVertex(5).ClusterCoeff));
+      Assert.Equal(0, g.getVertex(2).ClusterCoeff);   // c and 3 are not joined; c's loop is no link
 
       // 4-cycle: collapsing opposite corners merges parallel edges (weights add) and leaves 3 vertices.
       ChemGraph s = Graph(4, "0-1:1 1-2:2 2-3:3 3-0:4");

@@ -178,7 +178,7 @@ namespace SpectralNet
 						// Pairs that are already directly connected are skipped. The pair is
 						// visited in both orders, so addEdge is called twice for each qualifying
 						// pair.
-						if(v1 != v2 && !v1.ConnectedTo.Contains(v2))
+						if(v1 != v2 && v2.isChemical && !v1.ConnectedTo.Contains(v2))
 						{
 							foreach(Vertex v3 in v2.ConnectedTo)
 							{
@@ -281,8 +281,8 @@ namespace SpectralNet
 							deltax = v.X - u.X;
 							deltay = v.Y - u.Y;
 							delta = Math.Sqrt(deltax*deltax+deltay*deltay);
-							// fr is negative, so adding it pushes v away from u. Two vertices at
-							// the same point give delta = 0 and NaN displacements.
+							// fr is positive, so adding it along v - u pushes v away from u. Two
+							// vertices at the same point give delta = 0 and NaN displacements.
 							v.dispX = v.dispX + (deltax/delta)*fr(delta,k);
 							v.dispY = v.dispY + (deltay/delta)*fr(delta,k);
 						}
@@ -341,7 +341,7 @@ namespace SpectralNet
 
 		private static double fr(double x, double k)
 		{
-			return (-1*k*k/x);
+			return (k*k/x);
 		}
 		#endregion
 	}

@@ -496,7 +496,7 @@ public partial class ConnectedComponent
 			}
 			else
 			{
-				v.xAverageDistance = 30 + (1 - ((double)(MaxDegree - v.ConnectedTo.Count) / (double)(MaxDegree - MinDegree))) * (width - 60);
+				v.xAverageDistance = 30 + (1 - ((double)(MaxDegree - v.Degree) / (double)(MaxDegree - MinDegree))) * (width - 60);
 			}
 			if (MaxAveragePathLength == MinAveragePathLength)
 			{
@@ -619,13 +619,16 @@ public partial class ConnectedComponent
 		double cc = 0;
 		int edges = 0;
 		ArrayList neighbors = v.ConnectedTo;
+		// A self-loop (as collapseNodes makes) is no neighbour pair: v is not its own neighbour,
+		// and a neighbour's loop is no link.
+		neighbors.Remove(v);
 		foreach (Vertex v2 in neighbors)
 		{
 			foreach (Vertex v3 in v2.ConnectedTo)
 			{
 				// Each neighbour pair is counted from both sides, which matches the k(k − 1)
 				// denominator. Example: 3 neighbours with 2 links give 4/6.
-				if (neighbors.Contains(v3))
+				if (v3 != v2 && neighbors.Contains(v3))
 				{
 					edges++;
 				}

@@ -39,9 +39,9 @@ namespace SpectralNet {
 
   /* use this to pull out eigenvectors for non-laplacian or normalized laplacian matrices */
   public double getPcaValue(int which) {
-    // Row is the vertex's position in the component's sorted Vertices list (keyed by ID), not its
-    // ID. This throws if ConnectedComponent has not been assigned yet.
-    return _connComp.Graph.pcaScores[_connComp.Vertices.IndexOfKey(_id),which];
+    // The score rows are the data rows, and the vertex ID is its data row. This throws if
+    // ConnectedComponent has not been assigned yet.
+    return _connComp.Graph.pcaScores[_id,which];
   }
   public double getAdjacencyEigenvalue(int which) {
     // Returns the entry of eigenvector column 'which' at this vertex's row, not an eigenvalue,
