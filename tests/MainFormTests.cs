@@ -175,6 +175,15 @@ namespace SpectralNet.Tests
       return n;
     }
 
+    // A plotted point: a dark pixel within 3 of (x, y) (a page's GIF has no pure white).
+    internal static bool Dot(Bitmap b, double x, double y)
+    {
+      for (int i = -3; i <= 3; i++)
+        for (int j = -3; j <= 3; j++)
+          if (b.GetPixel((int)x + i, (int)y + j).R < 200) return true;
+      return false;
+    }
+
     [Fact]
     public void RawData_Correlation_PickFileAndBuild()
     {
@@ -308,7 +317,8 @@ namespace SpectralNet.Tests
     {
       // Chemical vertices (names like 1A01) share the cellular vertex X and Y: each pair gets an
       // edge of weight 1*1 + 1*1 = 2 when two shared neighbours are required.
-      string p = "*Vertices 6\n1 \"1A01\"\n2 \"2B02\"\n3 \"3C03\"\n4 \"4D04\"\n5 \"X\"\n6 \"Y\"\n*Edges\n1 5\n2 5\n3 5\n4 5\n1 6\n2 6\n3 6\n4 6\n";
+      // Z, of a third mode, shares X and Y with the chemicals but is no chemical.
+      string p = "*Vertices 7\n1 \"1A01\"\n2 \"2B02\"\n3 \"3C03\"\n4 \"4D04\"\n5 \"X\"\n6 \"Y\"\n7 \"Z\"\n*Edges\n1 5\n2 5\n3 5\n4 5\n1 6\n2 6\n3 6\n4 6\n7 5\n7 6\n";
       using (Window w = BuildFromFile("inputFile", "btnChooseFilePajek", "inputFileUpload", p, "chemchem", "1"))
       {
         Assert.Empty(w.Messages);
@@ -340,6 +350,16 @@ namespace SpectralNet.Tests
         w.Mouse("Image_Clicked", "graphDisplay", e.X, e.Y);
         Assert.True(Math.Abs(w.Graph.SelectedVertex.X - e.X) <= 4 && Math.Abs(w.Graph.SelectedVertex.Y - e.Y) <= 4);
         Select(w, "A");
+        ConnectedComponent cc = w.Graph.SelectedVertex.ConnectedComponent;
+        // k, the weighted degree, places a vertex alike in the path-length and the C(k) plots
+        Assert.All(cc.Vertices.Values.Cast<Vertex>(), v => Assert.Equal(v.xCC, v.xAverageDistance, 9));
+        // the largest IVP is drawn at the top
+        Bitmap ivp = (Bitmap)w.Get(() => w.C<PictureBox>("adjIVP").Image);
+        int top = Enumerable.Range(0, 5).OrderBy(i => cc.adjIVP[i]).Last();
+        Assert.True(Dot(ivp, 34 + (cc.adjEigens[top] - cc.adjEigens[0]) / (cc.adjEigens[4] - cc.adjEigens[0]) * (ivp.Width - 60), 30));
+        // P(k), 5 buckets over k = 2..6: the last holds C, of maximal degree 6
+        Bitmap pk = (Bitmap)w.Get(() => w.C<PictureBox>("graphDegreeDistribution").Image);
+        Assert.True(Dot(pk, (int)(4.5 * ((pk.Width - 60) / 5)) + 30, 30 + 0.8 * (pk.Height - 60)));
         Vertex d = w.Graph.getVertex("D");
         w.Mouse("PathLength_Clicked", "graphPathLength", d.xAverageDistance + 2, d.yAverageDistance + 2);
         Assert.NotEqual("A", w.Graph.SelectedVertex.Label);
@@ -350,10 +370,17 @@ namespace SpectralNet.Tests
         w.Mouse("ClusterCoefficient_Clicked", "graphClusterCoefficient", d.xCC + 2, d.yCC + 2);
         Assert.NotEqual("A", w.Graph.SelectedVertex.Label);
 
-        // a vertex of a component too small for spectra
+        // eigenvector components are at most 1, one of B's is printed with an exponent
+        Select(w, "B");
+        foreach (string m in new[] { "vAdjE", "vLapE", "vNormLapE" })
+          for (int k = 0; k < 4; k++)
+            Assert.InRange(Math.Abs(double.Parse(w.Get(() => w.C<Label>(m + k).Text))), 0, 1);
+
+        // a vertex of a component too small for spectra: nothing to export
         Select(w, "X");
         Assert.True(w.Get(() => w.C<Panel>("pnlShowComponent").Visible));
         Assert.False(w.Get(() => w.C<RadioButton>("rbDisplayLaplacian").Visible));
+        Assert.False(w.Get(() => w.C<Button>("btnTextOutput").Enabled));
       }
     }
 
@@ -385,10 +412,14 @@ namespace SpectralNet.Tests
     [Fact]
     public void SwitchViews_AndShowEdges()
     {
-      string raw = "id\tx\ty\tz\n" + string.Join("\n", Enumerable.Range(0, 8).Select(i => "p" + i + "\t" + i + "\t" + (i * i % 5) + "\t" + (i % 3))) + "\n";
-      using (Window w = BuildFromFile("inputRawData", "btnChooseFileRaw", "inputRawDataUpload", raw, "tbKEigenmap", "2"))
+      // correlations of the PCA scores above 0.5 join p0 p2 p3 p6 and p1 p4 p5 p7
+      string raw = "id\tx\ty\tz\np0\t7\t2\t1\np1\t5\t7\t8\np2\t3\t3\t5\np3\t7\t7\t4\np4\t0\t5\t6\np5\t5\t9\t7\np6\t4\t6\t0\np7\t3\t3\t3\n";
+      using (Window w = BuildFromFile("inputRawData", "btnChooseFileRaw", "inputRawDataUpload", raw, "rawCorrelate", "1", "tbRelevanceThresholdRawData", "0.5"))
       {
         Assert.True(w.Graph.pcaCalculated);
+        Assert.Equal(2, w.Graph.NumComponents);
+        // each vertex is placed by its own row of scores
+        Assert.Equal(8, w.Graph.Vertices.Values.Cast<Vertex>().Select(v => Tuple.Create(v.XPca, v.YPca)).Distinct().Count());
         Assert.True(w.Get(() => w.C<RadioButton>("rbDisplayPCA").Visible));
         Assert.False(w.Get(() => w.C<Button>("btnExportVRML").Enabled));
         foreach (var view in new[] { Tuple.Create("rbDisplayLaplacian", "laplacianDisplay", displayType.LaplacianLLE),
@@ -463,6 +494,14 @@ namespace SpectralNet.Tests
         Assert.Equal(ac, g.SelectedVertex);
         Assert.False(w.Get(() => w.C<Panel>("pnlCollapseNodes").Visible));
         Assert.True(ac.hasComponentInfo);
+        Assert.Equal(1.0 / 3, ac.ClusterCoeff, 12);   // the loop is no neighbour: of B, D, E only D-E are joined
+        // Reset Display returns to the layout made after the collapse
+        Func<double[]> at = () => g.Vertices.Values.Cast<Vertex>().SelectMany(v => new[] { v.X, v.Y, v.XLap, v.YLap }).ToArray();
+        double[] laidOut = at();
+        w.Click("btnResetDisplay");
+        w.Set("rbDisplayLaplacian", "Checked", true);
+        w.Click("btnResetDisplay");
+        Assert.Equal(laidOut, at());
 
         // a collapse that leaves fewer than 4 vertices in the component
         w.Click("btnCollapsePanel");
@@ -500,6 +539,11 @@ namespace SpectralNet.Tests
         Assert.Equal(5, wrl.Split(new[] { "MyPoint {" }, StringSplitOptions.None).Length - 1);
         Assert.Contains("pString \"B\"\n\tpColor 1 0 0", wrl.Replace("\r", ""));
         Assert.True(w.Get(() => w.Form.Enabled));
+
+        // a vertex without spectra brings back the main view, which has no VRML export
+        Select(w, "X");
+        Assert.True(w.Get(() => w.C<RadioButton>("rbDisplayMain").Checked));
+        Assert.False(w.Get(() => w.C<Button>("btnExportVRML").Enabled));
       }
     }
 

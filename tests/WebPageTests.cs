@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -130,6 +131,12 @@ namespace SpectralNet.Tests
             return m.Success ? m.Groups[1].Value : null;
         }
 
+        public Bitmap Picture(string id)
+        {
+            string src = Regex.Match(Html, "id=\"" + id + "\"[^>]* src=\"([^\"]*)\"").Groups[1].Value;
+            return new Bitmap(new MemoryStream(new WebClient().DownloadData(site + src)));
+        }
+
         public List<string> Options(string id)
         {
             var m = Regex.Match(Html, "<select [^>]*id=\"" + id + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline);
@@ -205,6 +212,10 @@ namespace SpectralNet.Tests
             b.Submit("inputCorrelationMatrix", null, new Dictionary<string, string[]> { { "inputCorrelationMatrixUpload",
                 new[] { "m.txt", "w\tx\ty\tz\nw\t0\t1\t0\t0\nx\t1\t0\t1\t0\ny\t0\t1\t0\t1\nz\t0\t0\t1\t0\n" } } });
             Near(new[] { 0, 2 - Math.Sqrt(2), 2, 2 + Math.Sqrt(2) }, b.Eigens("lblLapEigens"));
+            // the largest IVP (3/8, at 2 ± √2) is drawn at the top; P(k), 5 buckets over k = 1..2: the last holds x and y
+            Bitmap ivp = b.Picture("lapIVP"), pk = b.Picture("graphDegreeDistribution");
+            Assert.True(MainFormTests.Dot(ivp, 34 + (2 - Math.Sqrt(2)) / (2 + Math.Sqrt(2)) * (ivp.Width - 60), 30));
+            Assert.True(MainFormTests.Dot(pk, (int)(4.5 * ((pk.Width - 60) / 5)) + 30, 30 + 0.5 * (pk.Height - 60)));
 
             // raw data, eigenmap with PCA: one vertex per row, and the PCA view is offered
             b = new Browser(site.Url);
@@ -323,6 +334,17 @@ namespace SpectralNet.Tests
             var eig = b.Eigens("lblAdjEigens");
             Assert.Equal(1, eig.Sum(), 6);
             Assert.Equal(9, eig.Sum(x => x * x), 6);
+
+            // Reset Display returns to the layout made after the collapse
+            string laidOut = b.Get(b.Src("graphDisplay"));
+            b.Post(new Dictionary<string, string> { { "btnResetDisplay", "Reset Display" } });
+            Assert.Equal(laidOut, b.Get(b.Src("graphDisplay")));
+
+            // eigenvector components are at most 1, some of d's are printed with an exponent
+            b.Post(new Dictionary<string, string> { { "verticesLB", b.OptionValue("verticesLB", "d") } });
+            foreach (string m in new[] { "vAdjE", "vLapE", "vNormLapE" })
+                for (int k = 0; k < 4; k++)
+                    Assert.InRange(Math.Abs(double.Parse(b.Text(m + k), CultureInfo.InvariantCulture)), 0, 1);
         }
 
         [Fact]

@@ -86,11 +86,17 @@ namespace SpectralNet
         public static string truncateDecimal(string str, int numAfterDecimalPoint)
         {
             // With no decimal point IndexOf returns -1, so index becomes numAfterDecimalPoint;
-            // e.g. "3.14159" with 2 gives index 4 and "3.14".
+            // e.g. "3.14159" with 2 gives index 4 and "3.14". An exponent is kept: "-9.04E-17"
+            // with 1 gives "-9.0E-17".
             int index = str.IndexOf(".") + numAfterDecimalPoint + 1;
-            if(index < str.Length)
+            int exponent = str.IndexOf("E");
+            if(exponent < 0)
             {
-                return str.Substring(0, index);
+                exponent = str.Length;
+            }
+            if(index < exponent)
+            {
+                return str.Substring(0, index) + str.Substring(exponent);
             }
             else
             {
@@ -179,6 +185,15 @@ namespace SpectralNet
             {
                 ChemGraph.setupGraph(State.Graph);
                 updateVertexListBox();
+            }
+            // The new layout is what Reset Display returns to.
+            foreach (DictionaryEntry entry in State.Graph.Vertices)
+            {
+                Vertex v = (Vertex)entry.Value;
+                v.XLapOrig = v.XLap;
+                v.YLapOrig = v.YLap;
+                v.XOrig = v.X;
+                v.YOrig = v.Y;
             }
 
             changeVertexToCurrent();

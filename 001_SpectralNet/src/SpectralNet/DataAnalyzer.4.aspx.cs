@@ -451,9 +451,9 @@ namespace SpectralNet
                 new Font( FontFamily.GenericSansSerif, 8, FontStyle.Regular ), blackBrush,
                 new PointF( width - 42, height - 27 ) );
 
-            // Each bin is a half-open range [minK, maxK). The vertex with the maximum degree falls
-            // on the upper edge of the last bin and is never counted. For example, with degrees 2
-            // to 12 and 5 bins, the bins are 2-4, 4-6, up to 10-12, so degree 12 is left out.
+            // Each bin is a half-open range [minK, maxK), but the last is closed so that it counts
+            // the vertex with the maximum degree. For example, with degrees 2 to 12 and 5 bins, the
+            // bins are 2-4, 4-6, up to 10-12, and degree 12 falls in the last.
             for( int i = 0; i < numberOfK; i++ )
             {
                 // Integer division of (width - 60) by numberOfK rounds the bin width down, so for
@@ -468,7 +468,7 @@ namespace SpectralNet
                 {
                     Vertex v = (Vertex) de.Value;
 
-                    if( v.Degree >= minK && v.Degree < maxK )
+                    if( v.Degree >= minK && ( v.Degree < maxK || i == numberOfK - 1 ) )
                         degreeCount++;
                 }
 

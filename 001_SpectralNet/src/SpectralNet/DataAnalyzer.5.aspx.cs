@@ -412,16 +412,16 @@ namespace SpectralNet
 					switch(eigenType)
 					{
 						case EigenType.Adjacency:
-							// The 1-(...) form puts the largest IVP value at the bottom of the
-							// plot. For example, with height=260, the largest value is drawn at
-							// y=228 and the smallest at y=28.
-							y = 28 + (1-(( (double)maxEigen-(double)cc.adjIVP[i]) / ((double)maxEigen-(double)minEigen)))*(height-60);
+							// Pixel y grows downward, so the largest IVP value is drawn at the
+							// top. For example, with height=260, the largest value is drawn at
+							// y=28 and the smallest at y=228.
+							y = 28 + (( (double)maxEigen-(double)cc.adjIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
 							break;
 						case EigenType.Laplacian:
-							y = 28 + (1-(( (double)maxEigen-(double)cc.lapIVP[i]) / ((double)maxEigen-(double)minEigen)))*(height-60);
+							y = 28 + (( (double)maxEigen-(double)cc.lapIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
 							break;
 						case EigenType.NormalizedLaplacian:
-							y = 28 + (1-(( (double)maxEigen-(double)cc.normLapIVP[i]) / ((double)maxEigen-(double)minEigen)))*(height-60);
+							y = 28 + (( (double)maxEigen-(double)cc.normLapIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
 							break;
 					}
 				}

@@ -733,6 +733,8 @@ namespace SpectralNet
 				}
 				edgesLB.EndUpdate();
 				
+				// Only components with spectra have data to export.
+				btnTextOutput.Enabled = graph.SelectedVertex.hasComponentInfo;
 				if(graph.SelectedVertex.hasComponentInfo)
 				{
 					connInfo.Text =	"Connected component has " + graph.SelectedVertex.ConnectedComponent.NumVertices.ToString() + 
@@ -743,22 +745,14 @@ namespace SpectralNet
 				{
 					rbDisplayLaplacian.Visible = false;
 					if(rbDisplayLaplacian.Checked)
-					{
-						graph.DisplayType = displayType.Normal;
-						graphDisplay.Visible = true;
-						laplacianDisplay.Visible = false;
-					}
+						rbDisplayMain.Checked = true;
 					connInfo.Text = "Connected component has " + graph.SelectedVertex.ConnectedComponent.NumVertices.ToString() + " nodes.";
 				}
 				else
 				{
 					rbDisplayLaplacian.Visible = false;
 					if(rbDisplayLaplacian.Checked)
-					{
-						graph.DisplayType = displayType.Normal;
-						graphDisplay.Visible = true;
-						laplacianDisplay.Visible = false;
-					}
+						rbDisplayMain.Checked = true;
 					connInfo.Text = "Connected component has " + graph.SelectedVertex.ConnectedComponent.NumVertices.ToString() + " node.";
 				}
 				changeVertexDisplay( graph.SelectedVertex.ID );
@@ -844,10 +838,14 @@ namespace SpectralNet
 		public static string truncateDecimal(string str, int numAfterDecimalPoint)
 		{
 			// If there is no point, IndexOf returns -1, so the cut falls at numAfterDecimalPoint
-			// characters. Example: "3.14159265" with 7 keeps "3.1415926".
+			// characters. Example: "3.14159265" with 7 keeps "3.1415926". An exponent is kept:
+			// "-9.04411604060478E-17" with 10 gives "-9.0441160406E-17".
 			int ind = str.IndexOf(".") + numAfterDecimalPoint + 1;
-			if(ind < str.Length)
-				return str.Substring(0,ind);
+			int exp = str.IndexOf("E");
+			if(exp < 0)
+				exp = str.Length;
+			if(ind < exp)
+				return str.Substring(0,ind) + str.Substring(exp);
 			return str;
 		}
 		#endregion

@@ -98,6 +98,15 @@ namespace SpectralNet
 			}
 
 			ChemGraph.setupGraph(graph);
+			// The new layout is what Reset Display returns to.
+			foreach (System.Collections.DictionaryEntry de in graph.Vertices)
+			{
+				Vertex v = (Vertex)de.Value;
+				v.XLapOrig = v.XLap;
+				v.YLapOrig = v.YLap;
+				v.XOrig = v.X;
+				v.YOrig = v.Y;
+			}
 			updateVertexListBox();
 
 			changeVertexToCurrent();
@@ -431,13 +440,13 @@ namespace SpectralNet
 						case EigenType.Adjacency:
 							// Same mapping on the vertical axis, but the largest IVP goes to the
 							// top at y = 28, because pixel y grows downward.
-							y = 28 + (1.0 - (maxIVP - c.adjIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
+							y = 28 + ((maxIVP - c.adjIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
 							break;
 						case EigenType.Laplacian:
-							y = 28 + (1.0 - (maxIVP - c.lapIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
+							y = 28 + ((maxIVP - c.lapIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
 							break;
 						case EigenType.NormalizedLaplacian:
-							y = 28 + (1.0 - (maxIVP - c.normLapIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
+							y = 28 + ((maxIVP - c.normLapIVP[i]) / (maxIVP - minIVP)) * (Height - 60);
 							break;
 					}
 				}
@@ -739,8 +748,8 @@ namespace SpectralNet
 
 				int numVertices = 0;
 
-				// Buckets are half-open, [k1, k2). The upper bound of the last bucket equals
-				// maxDegree, so vertices of maximal degree are counted in no bucket.
+				// Buckets are half-open, [k1, k2), but the last one is closed so that it counts
+				// the vertices of maximal degree.
 				double k1 = minDegree + i * ((maxDegree - minDegree) / numIntervals);
 				double k2 = minDegree + (i + 1) * ((maxDegree - minDegree) / numIntervals);
 
@@ -748,7 +757,7 @@ namespace SpectralNet
 				{
 					Vertex thisVertex = (Vertex)de.Value;
 
-					if (thisVertex.Degree >= k1 && thisVertex.Degree < k2)
+					if (thisVertex.Degree >= k1 && (thisVertex.Degree < k2 || i == numIntervals - 1))
 					{
 						numVertices++;
 					}
