@@ -246,6 +246,22 @@ namespace SpectralNet
 				v.Y = v.Y*hs + (height*0.5-5);
 			}
 		}
+
+		/// <summary>
+		/// Stores the current layout and Laplacian positions as the originals that Reset Display
+		/// returns to.
+		/// </summary>
+		public void setOriginalCoords()
+		{
+			foreach(DictionaryEntry de in Vertices)
+			{
+				Vertex v = (Vertex)de.Value;
+				v.XLapOrig = v.XLap;
+				v.YLapOrig = v.YLap;
+				v.XOrig = v.X;
+				v.YOrig = v.Y;
+			}
+		}
 		#endregion
 
 		#region My Force-Directed Layout algorithm

@@ -187,14 +187,7 @@ namespace SpectralNet
                 updateVertexListBox();
             }
             // The new layout is what Reset Display returns to.
-            foreach (DictionaryEntry entry in State.Graph.Vertices)
-            {
-                Vertex v = (Vertex)entry.Value;
-                v.XLapOrig = v.XLap;
-                v.YLapOrig = v.YLap;
-                v.XOrig = v.X;
-                v.YOrig = v.Y;
-            }
+            State.Graph.setOriginalCoords();
 
             changeVertexToCurrent();
             pnlCollapse.Visible = false;

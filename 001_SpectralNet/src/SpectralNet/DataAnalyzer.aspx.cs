@@ -81,14 +81,7 @@ namespace SpectralNet
 				ChemGraph.frGraph(g);
 			}
 			ChemGraph.setupGraph(g);
-			foreach (DictionaryEntry de in g.Vertices) 
-			{
-				Vertex v = (Vertex)de.Value;
-				v.XLapOrig = v.XLap;
-				v.YLapOrig = v.YLap;
-				v.XOrig = v.X;
-				v.YOrig = v.Y;
-			}
+			g.setOriginalCoords();
 			if (g.pcaCalculated) 
 			{
 				g.calculatePcaGraphCoords();

@@ -83,14 +83,7 @@ namespace SpectralNet
 				ChemGraph.setupGraph(this.graph);
 				// Current layout positions are stored as originals so the view can later return to
 				// them.
-				foreach(DictionaryEntry de in this.graph.Vertices){
-					Vertex v = (Vertex)de.Value;
-					v.XLapOrig = v.XLap;
-					v.YLapOrig = v.YLap;
-				
-					v.XOrig = v.X;
-					v.YOrig = v.Y;
-				}
+				this.graph.setOriginalCoords();
 				this.rbDisplayPCA.Visible = false;
 				this.graph.DisplayType = displayType.Normal;
 				this.changeVertexToCurrent();
@@ -182,14 +175,7 @@ namespace SpectralNet
 				ChemGraph.setupGraph(this.graph);
 			}
 
-			foreach(DictionaryEntry de in this.graph.Vertices){
-				Vertex v = (Vertex)de.Value;
-				v.XLapOrig = v.XLap;
-				v.YLapOrig = v.YLap;
-				
-				v.XOrig = v.X;
-				v.YOrig = v.Y;
-			}
+			this.graph.setOriginalCoords();
 			
 			this.pbMain.Value = 90;
 

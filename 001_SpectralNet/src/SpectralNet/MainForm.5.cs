@@ -99,14 +99,7 @@ namespace SpectralNet
 
 			ChemGraph.setupGraph(graph);
 			// The new layout is what Reset Display returns to.
-			foreach (System.Collections.DictionaryEntry de in graph.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-				v.XLapOrig = v.XLap;
-				v.YLapOrig = v.YLap;
-				v.XOrig = v.X;
-				v.YOrig = v.Y;
-			}
+			graph.setOriginalCoords();
 			updateVertexListBox();
 
 			changeVertexToCurrent();
