@@ -355,14 +355,17 @@ namespace SpectralNet.Tests
             Assert.DoesNotContain("id=\"outNodeDegree\"", b.Html);   // sub-options show once their group is checked
             b.Post(new Dictionary<string, string> { { "outNode", "on" }, { "outAdjEigenvalueInfo", "on" }, { "outLapEigenvalueInfo", "on" },
                 { "outNormLapEigenvalueInfo", "on" }, { "outAdjMat", "on" }, { "outLapMat", "on" }, { "outNormLapMat", "on" }, { "outNodeNodeWeight", "on" } });
-            b.Post(new Dictionary<string, string> { { "outNodeDegree", "on" }, { "outLapIVP", "on" }, { "btnExport", "Export" } });
+            b.Post(new Dictionary<string, string> { { "outNodeDegree", "on" }, { "outNodeLLE", "on" }, { "outLapIVP", "on" }, { "btnExport", "Export" } });
 
             var links = new[] { "linkNodeInfo", "linkAdjEigenvalueInfo", "linkLapEigenvalueInfo", "linkNormLapEigenvalueInfo", "linkAdjMat", "linkLapMat",
                 "linkNormLapMat", "linkNodeNodeWeight" }.ToDictionary(id => id, id =>
                 b.Get(Regex.Match(b.Html, "id=\"" + id + "\" href=\"(export/[^\"]+)\"").Groups[1].Value).Replace("\r", "").Trim().Split('\n'));
 
-            Assert.Equal("Label\tID\tDegree", links["linkNodeInfo"][0]);
-            Assert.Contains("'a'\t1\t2", links["linkNodeInfo"]);
+            Assert.Equal("Label\tID\tDegree\tLapLLEx\tLapLLEy\tLapLLEz", links["linkNodeInfo"][0]);
+            Assert.Contains(links["linkNodeInfo"], l => l.StartsWith("'a'\t1\t2\t"));
+            // the Laplacian embedding columns are unit eigenvectors
+            for (int k = 3; k < 6; k++)
+                Assert.Equal(1, links["linkNodeInfo"].Skip(1).Sum(l => Math.Pow(double.Parse(l.Split('\t')[k], CultureInfo.InvariantCulture), 2)), 6);
             // Laplacian of the 5-cycle: 2 - 2cos(2πk/5), with the IVP of a unit vector spread over 5 vertices in part
             Near(new[] { 0, 2 - C, 2 - C, 2 - C2, 2 - C2 }, links["linkLapEigenvalueInfo"].Skip(1).Select(l => double.Parse(l.Split('\t')[0], CultureInfo.InvariantCulture)).ToArray());
             Assert.Equal(0.2, double.Parse(links["linkLapEigenvalueInfo"][1].Split('\t')[1], CultureInfo.InvariantCulture), 6);

@@ -174,6 +174,13 @@ namespace SpectralNet
                         if (outNodeNormLapEig.Checked)
                             str.Append(v.getNormalizedLaplacianEigenvalue(3) + "\t");
 
+                        if (outNodeLLE.Checked)
+                            str.Append(v.getLaplacianEigenvalue(1) + "\t");
+                        if (outNodeLLE.Checked)
+                            str.Append(v.getLaplacianEigenvalue(2) + "\t");
+                        if (outNodeLLE.Checked)
+                            str.Append(v.getLaplacianEigenvalue(3) + "\t");
+
                         // Drops the trailing tab. The row always starts with the label and ID
                         // fields, so there is always one to remove.
                         str.Remove(str.Length - 1, 1);
