@@ -113,6 +113,19 @@ namespace CenterSpace.NMath.Stats.Tests
     }
 
     [Fact]
+    public void Distributions_survive_a_serialization_round_trip()
+    {
+      ProbabilityDistribution[] dists = { new FDistribution(5, 10), new GammaDistribution(2.0, 3.0), new NormalDistribution(1.0, 2.0) };
+      var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+      foreach (ProbabilityDistribution d in dists) {
+        var stream = new System.IO.MemoryStream();
+        formatter.Serialize(stream, d);
+        stream.Position = 0;
+        Assert.Equal(d.CDF(3.0), ((ProbabilityDistribution)formatter.Deserialize(stream)).CDF(3.0));
+      }
+    }
+
+    [Fact]
     public void InverseCDF_brackets_the_root_below_and_above_the_starting_point()
     {
       // Below the mean, above the mean, and above the fixed start 3 used when df2 < 3.
