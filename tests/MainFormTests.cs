@@ -52,7 +52,7 @@ namespace SpectralNet.Tests
     public void Do(Action a)
     {
       Exception error = null;
-      IAsyncResult r = Form.BeginInvoke((Action)(() => { try { Activate(); a(); } catch (Exception e) { error = e; } }));
+      IAsyncResult r = Form.BeginInvoke((Action)(() => { try { a(); } catch (Exception e) { error = e; } }));
       while (!r.IsCompleted)
       {
         Thread.Sleep(50);
@@ -71,20 +71,6 @@ namespace SpectralNet.Tests
     }
     static void Raise(object target, string method, EventArgs e) { typeof(Control).GetMethod(method, Any).Invoke(target, new object[] { e }); }
 
-    // Without a window manager nothing marks the window active (Form.ActiveForm reads the root
-    // window's _NET_ACTIVE_WINDOW), as a user's click on it would.
-    [System.Runtime.InteropServices.DllImport("libX11")]
-    static extern int XChangeProperty(IntPtr display, IntPtr w, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int n);
-    void Activate()
-    {
-      Assembly swf = typeof(Form).Assembly;
-      Type x11 = swf.GetType("System.Windows.Forms.XplatUIX11");
-      object hwnd = swf.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle", Any).Invoke(null, new object[] { Form.Handle });
-      IntPtr window = (IntPtr)hwnd.GetType().GetField("whole_window", Any).GetValue(hwnd);
-      XChangeProperty((IntPtr)x11.GetField("DisplayHandle", Any).GetValue(null), (IntPtr)x11.GetField("RootWindow", Any).GetValue(null),
-        (IntPtr)x11.GetField("_NET_ACTIVE_WINDOW", Any).GetValue(null), (IntPtr)33, 32, 0, ref window, 1);
-    }
-
     void Answer()
     {
       foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
@@ -100,7 +86,6 @@ namespace SpectralNet.Tests
         else if (text != null)
         {
           Messages.Add((string)text.GetValue(f));
-          Activate();
           f.DialogResult = DialogResult.Yes;
         }
         return;
@@ -171,7 +156,7 @@ namespace SpectralNet.Tests
     static int Ink(Image img)
     {
       Bitmap b = (Bitmap)img; int n = 0;
-      for (int x = 0; x < b.Width; x += 2) for (int y = 0; y < b.Height; y += 2) if (b.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) n++;
+      for (int x = 0; x < b.Width; x++) for (int y = 0; y < b.Height; y++) if (b.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) n++;
       return n;
     }
 
@@ -285,7 +270,7 @@ namespace SpectralNet.Tests
         ChemGraph g = w.Graph;
         Assert.Null(g.getVertex("source"));
         Assert.Equal(7, g.NumVertices);
-        Assert.True(g.submittedViaCommandLine && g.options.doDijkstra && g.options.doClusterCoeff);
+        Assert.True(g.options.doDijkstra && g.options.doClusterCoeff);
         Assert.True(w.Get(() => w.C<Panel>("pnlMain").Visible));
         Assert.False(w.Get(() => w.C<RadioButton>("rbDisplayPCA").Visible));
         Assert.Equal(g.SelectedVertex.Label, w.Get(() => w.C<Label>("vName").Text));

@@ -150,7 +150,7 @@ namespace SpectralNet
 			// Disable the active form while the export runs. It is enabled again only after the
 			// success message, so the form stays disabled if an exception escapes before that
 			// point.
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 
 			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 
@@ -274,7 +274,7 @@ namespace SpectralNet
 			wrlFile.Close();
 
 			MessageBox.Show("VRML export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 
 		// DRAW DIAGRAM BOX METHODS //

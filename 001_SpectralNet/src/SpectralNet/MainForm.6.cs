@@ -278,7 +278,7 @@ namespace SpectralNet
 
 			// The form is disabled while writing and only re-enabled after the completion message
 			// is dismissed.
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 			// The leading tab leaves the top-left cell empty, so the label columns line up over
 			// the matrix columns.
 			StringBuilder sb = new StringBuilder("\t");
@@ -303,7 +303,7 @@ namespace SpectralNet
 			}
 			sw.Close();
 			MessageBox.Show("File export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 
 		private void btnExportLaplacian_Click(object sender, System.EventArgs e) {
@@ -330,7 +330,7 @@ namespace SpectralNet
 			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 			int numVertices = cc.NumVertices;
 
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 			StringBuilder sb = new StringBuilder("\t");
 			// Write header with vertex labels
 			for(int i = 0; i < numVertices; i++) {
@@ -365,7 +365,7 @@ namespace SpectralNet
 			}
 			sw.Close();
 			MessageBox.Show("File export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 
 		private void btnExportNormLaplacian_Click(object sender, System.EventArgs e) {
@@ -391,7 +391,7 @@ namespace SpectralNet
 			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 			int numVertices = cc.NumVertices;
 
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 			StringBuilder sb = new StringBuilder("\t");
 			// Write header with vertex labels
 			for(int i = 0; i < numVertices; i++) {
@@ -428,7 +428,7 @@ namespace SpectralNet
 			}
 			sw.Close();
 			MessageBox.Show("File export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 
 		private void btnExportAdjacencyEigenInformation_Click(object sender, System.EventArgs e) {
@@ -455,7 +455,7 @@ namespace SpectralNet
 			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 			int numVertices = cc.NumVertices;
 
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 			// The first column is always the eigenvalue, so the header always ends with a tab that
 			// the Remove below can strip.
 			StringBuilder sb = new StringBuilder("Eigenvalue\t");
@@ -513,7 +513,7 @@ namespace SpectralNet
 			}
 			sw.Close();
 			MessageBox.Show("File export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 
 		private void btnExportLaplacianEigenInformation_Click(object sender, System.EventArgs e) {
@@ -539,7 +539,7 @@ namespace SpectralNet
 			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 			int numVertices = cc.NumVertices;
 
-			Form.ActiveForm.Enabled = false;
+			this.Enabled = false;
 			// This mirrors the adjacency export but reads the Laplacian eigenvalues, IVP and
 			// vertex components. Column order must match the header built just below.
 			StringBuilder sb = new StringBuilder("Eigenvalue\t");
@@ -591,7 +591,7 @@ namespace SpectralNet
 			}
 			sw.Close();
 			MessageBox.Show("File export complete.");
-			Form.ActiveForm.Enabled = true;
+			this.Enabled = true;
 		}
 	}
 }

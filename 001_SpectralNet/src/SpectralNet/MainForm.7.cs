@@ -33,7 +33,7 @@ namespace SpectralNet {
       // Requires a selected vertex whose component has eigen data computed.
       ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
       int n = cc.NumVertices;
-      (Form.ActiveForm as Form).Enabled = false;
+      this.Enabled = false;
       StringBuilder sb = new StringBuilder("Eigenvalue\t");
       // build headers
       if (outNormLapIVP.Checked) {
@@ -82,7 +82,7 @@ namespace SpectralNet {
       }
       textFile.Close();
       MessageBox.Show("File export complete.");
-      (Form.ActiveForm as Form).Enabled = true;
+      this.Enabled = true;
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ namespace SpectralNet {
       }
       ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
       int n = cc.NumVertices;
-      (Form.ActiveForm as Form).Enabled = false;
+      this.Enabled = false;
       StringBuilder sb = new StringBuilder("Label\t");
       if (outNodeID.Checked) {
         sb.Append("ID\t");
@@ -222,7 +222,7 @@ namespace SpectralNet {
       }
       textFile.Close();
       MessageBox.Show("File export complete.");
-      (Form.ActiveForm as Form).Enabled = true;
+      this.Enabled = true;
     }
 
     /// <summary>
@@ -245,7 +245,7 @@ namespace SpectralNet {
         return;
       }
       ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
-      (Form.ActiveForm as Form).Enabled = false;
+      this.Enabled = false;
       bool isUnweighted = graph.isUnweighted;
       foreach(Edge e1 in cc.Edges) {
         // check to see if graph is weighted or not
@@ -258,7 +258,7 @@ namespace SpectralNet {
       }
       textFile.Close();
       MessageBox.Show("File export complete.");
-      (Form.ActiveForm as Form).Enabled = true;
+      this.Enabled = true;
     }
     /// <summary>
     /// Restores the stored original coordinates for whichever view is shown, then redraws it.
