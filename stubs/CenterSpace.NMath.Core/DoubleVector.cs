@@ -15,11 +15,6 @@ namespace CenterSpace.NMath.Core
       data_ = new double[n];
     }
 
-    public int Length
-    {
-      get { return data_.Length; }
-    }
-
     public double this[int i]
     {
       get { return data_[i]; }
