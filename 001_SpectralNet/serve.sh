@@ -16,8 +16,9 @@ stop() {
 if [ "$2" = stop ]; then stop; echo "stopped"; exit 0; fi
 stop
 
-dotnet build "$SITE/SpectralNet.csproj" -nologo -v q -o "$SITE/bin"
+dotnet build "$SITE/SpectralNet.csproj" -nologo -v q
 mkdir -p "$RUN" "$SITE/graphs" "$SITE/export"
+cp "$SITE"/bin/Debug/net48/*.* "$SITE/bin/"
 FCGI=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
 
 cat > "$RUN/nginx.conf" <<EOF
