@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
+using System.Drawing;
 using CenterSpace.NMath.Core;
 using MathNet.Numerics.LinearAlgebra;
 
@@ -713,6 +714,364 @@ public partial class ConnectedComponent
     {
         return this.Graph.drawView(this.Vertices.Values, this.Edges, displayType.LaplacianLLE, selected);
     }
+
+	// Pens and brushes of the plots below, as the window and the page declare them.
+	private Pen grayPen = new Pen(Color.Gray, 1);
+	private Pen bigBlackPen = new Pen(Color.Black, 2);
+	private Brush whiteBrush = new SolidBrush(Color.White);
+	private Brush blackBrush = new SolidBrush(Color.Black);
+	private Brush redBrush = new SolidBrush(Color.FromArgb(255, 51, 0));
+
+	/// <summary>
+	/// The spectral density plot of this component's eigenvalues of the given type, for the
+	/// window and the page alike.
+	/// </summary>
+	public Bitmap drawSpectralGraph(EigenType eigenType, int width, int height)
+	{
+		ConnectedComponent cc = this;
+		
+		// create a new image
+		Bitmap pic = new Bitmap(width, height);
+		
+		// get a Graphics object from it
+		Graphics g = Graphics.FromImage(pic);
+		
+		// fill it with white
+		g.FillRectangle(whiteBrush, 0, 0, width, height);
+		
+		// draw a gray border around it
+		g.DrawRectangle(grayPen, 0, 0, width-1, height-1);
+		
+		// draw the axes
+		g.DrawLine(bigBlackPen, 30, height-30, width-20, height-30);
+		// All plots share this frame: the axes meet at (30, height-30), and points are scaled
+		// into a span of width-60 by height-60 starting near 30.
+		g.DrawLine(bigBlackPen, 30, height-30, 30, 30);
+		g.DrawString("λ/√(Np(1-p))", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, (width/2) - 3, height-27);
+		g.DrawString("ρ√", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, 7, (height/2) - 23);
+		
+		// populate a list of all eigenvalues of this component
+		ArrayList eig0s = new ArrayList(cc.NumVertices);
+		for(int i = 0; i < cc.NumVertices; ++i)
+		{
+			switch(eigenType)
+			{
+				case EigenType.Adjacency:
+					eig0s.Add(cc.adjEigens[i]);
+					break;
+				case EigenType.Laplacian:
+					eig0s.Add(cc.lapEigens[i]);
+					break;
+				case EigenType.NormalizedLaplacian:
+					eig0s.Add(cc.normLapEigens[i]);
+					break;
+			}
+		}
+		
+		double[] dcEigens = new double[eig0s.Count];
+		double[] rhos = new double[eig0s.Count];
+		
+		// determine minimum and maximum magnitudes for each axis
+		double minDcEigen = double.MaxValue;
+		double maxDcEigen = double.MinValue;
+		double minRho = double.MaxValue;
+		double maxRho = double.MinValue;
+		bool recomputeRho;
+		for(int j = 0; j < eig0s.Count; ++j)
+		{
+			// This fills dcEigens[j] and rhos[j] in place, so both arrays must already be
+			// sized to the eigenvalue count.
+			cc.getSpectralDensityValues(eigenType, j, out dcEigens[j], out rhos[j], out recomputeRho);
+			// The warning text is drawn at a fixed spot, so repeated warnings for several
+			// eigenvalues overprint one line instead of stacking.
+			if(recomputeRho == true)
+			{
+				g.DrawString("Warning: absolute value of radicand required", new Font(FontFamily.GenericSansSerif, 7, FontStyle.Regular), blackBrush, 35, 35);
+			}
+			
+			if(dcEigens[j] < minDcEigen)
+				minDcEigen = dcEigens[j];
+			if(dcEigens[j] > maxDcEigen)
+				maxDcEigen = dcEigens[j];
+			if(rhos[j] < minRho)
+				minRho = rhos[j];
+			if(rhos[j] > maxRho)
+				maxRho = rhos[j];
+		}
+		
+		// draw the vertices
+		for(int i = 0; i < eig0s.Count; ++i)
+		{
+			// x runs from 32 at the smallest value to 32+(width-60) at the largest. For
+			// example, with width=260, the range is 32 to 232. y is flipped so that the
+			// largest rho is at the top (28) and the smallest at 28+(height-60).
+			double x = 32 + (1-(( maxDcEigen-dcEigens[i]) / (maxDcEigen-minDcEigen)))*(width-60);
+			double y = 28 + (((double)maxRho-(double)rhos[i]) / ((double)maxRho-(double)minRho))*(height-60);
+			g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
+		}
+		
+		g.DrawString(minRho.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, height-50);
+		g.DrawString(maxRho.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, 17);
+		g.DrawString(minDcEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 17, height-27);
+		g.DrawString(maxDcEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, width-52, height-27);
+		return pic;
+	}
+
+	/// <summary>
+	/// This component's eigenvalues of the given type, smallest to largest from left to right.
+	/// </summary>
+	public Bitmap drawEigenvalues(EigenType eigenType, int width, int height)
+	{
+		ConnectedComponent cc = this;
+		
+		// create a new image
+		Bitmap pic = new Bitmap(width, height);
+		
+		// get a Graphics object from it
+		Graphics g = Graphics.FromImage(pic);
+		
+		// create an ArrayList of the eigenvalues and sort it
+		ArrayList eigens = new ArrayList(cc.NumVertices);
+		for(int i = 0; i < cc.NumVertices; ++i)
+		{
+			switch(eigenType)
+			{
+				case EigenType.Adjacency:
+					eigens.Add(cc.adjEigens[i]);
+					break;
+				case EigenType.Laplacian:
+					eigens.Add(cc.lapEigens[i]);
+					break;
+				case EigenType.NormalizedLaplacian:
+					eigens.Add(cc.normLapEigens[i]);
+					break;
+			}
+		}
+		// Sorting puts the extremes at the two ends, and index order becomes the x order of
+		// the plot.
+		eigens.Sort();
+
+		// Index 0 and Count-1 assume at least one eigenvalue in the component.
+		double minEigen = (double)eigens[0];
+		double maxEigen = (double)eigens[eigens.Count-1];
+
+		// fill it with white
+		g.FillRectangle(whiteBrush, 0, 0, width, height);
+		
+		// draw a gray border around it
+		g.DrawRectangle(grayPen, 0, 0, width-1, height-1);
+		
+		// draw the axes
+		g.DrawLine(bigBlackPen, 30, height-30, width-20, height-30);
+		g.DrawLine(bigBlackPen, 30, height-30, 30, 30);
+		g.DrawString("Eigenvalue", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, (width/2) - 30, height-27);
+		g.DrawString("λ", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, 5, (height/2) - 5);
+
+		// draw some info
+		g.DrawString(((int)minEigen).ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 26 - ((int)minEigen).ToString().Length * 8, height-38);
+		g.DrawString(((int)maxEigen).ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 26 - ((int)maxEigen).ToString().Length * 8, 27);
+		g.DrawString("1", new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 27, height-27);
+		g.DrawString(eigens.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, width-42, height-27);
+		
+		// draw the sorted eigenvalues
+		for(int i = 0; i < eigens.Count; ++i)
+		{
+			// This uses the same spacing as the eigenvector plot: x = 32 + (i/n)*(width-60).
+			// The -2 on y centres the 4-pixel circle on the value.
+			double x = 32 + (1-(( (double)(eigens.Count-i)) / (((double)eigens.Count))))*(width-60);
+			double y = 30 + ((maxEigen-(double)eigens[i]) / (maxEigen-minEigen))*(height-60) - 2;
+			g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
+		}
+		return pic;
+	}
+
+	/// <summary>
+	/// Eigenvector <paramref name="which"/> of the given type: one point per vertex, ordered by
+	/// its entry (sortEigen) or by degree, with the selected vertex in red. Each vertex's x is
+	/// stored in its eigen information, where a click on the plot finds it.
+	/// </summary>
+	public Bitmap drawEigenvectors(EigenType eigenType, int which, Vertex vertex, bool sortEigen, int width, int height)
+	{
+		ConnectedComponent cc = this;
+		
+		// create a new image
+		Bitmap pic = new Bitmap(width, height);
+		
+		// get a Graphics object from it
+		Graphics g = Graphics.FromImage(pic);
+
+		// create an ArrayList of all nodes, and sort it by which eigenvector
+		ArrayList eigenvector = new ArrayList(cc.NumVertices);
+		foreach(DictionaryEntry dic in cc.Vertices)
+		{
+			Vertex node = (Vertex)dic.Value;
+			eigenvector.Add(node);
+		}
+		
+		// This first sort only finds the smallest and largest entries for the axis labels. The
+		// list is sorted again below in the order the user picked, so the labels stay correct
+		// when the plot is ordered by degree.
+		System.Collections.IComparer eigenComparer = new sortByEigenvector(eigenType, which);
+		eigenvector.Sort(eigenComparer);
+
+		double eigen_largest = 0.0;
+		double eigen_smallest = 0.0;
+		
+		switch(eigenType)
+		{
+			case EigenType.Adjacency:
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getAdjacencyEigenvalue(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getAdjacencyEigenvalue(which);
+				break;
+			case EigenType.Laplacian:
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getLaplacianEigenvalue(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getLaplacianEigenvalue(which);
+				break;
+			case EigenType.NormalizedLaplacian:
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getNormalizedLaplacianEigenvalue(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getNormalizedLaplacianEigenvalue(which);
+				break;
+		}
+		
+		// sort it either by degree or eigenvalue, depending on this Vertex's state
+		if(sortEigen == true)
+		{
+			eigenComparer = new sortByEigenvector(eigenType, which);
+		}
+		else
+		{
+			eigenComparer = new sortByDegree();
+		}
+		// From here on, list position decides each node's x coordinate, so this sort must come
+		// before the layout loop.
+		eigenvector.Sort(eigenComparer);
+		
+		// fill it with white
+		g.FillRectangle(whiteBrush, 0, 0, width, height);
+		
+		// draw a gray border around it
+		g.DrawRectangle(grayPen, 0, 0, width-1, height-1);
+		
+		// draw the axes
+		g.DrawLine(bigBlackPen, 30, height-30, width-20, height-30);
+		g.DrawLine(bigBlackPen, 30, height-30, 30, 30);
+		g.DrawString("λ", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, 3, (height/2) - 5);
+		switch(eigenType)
+		{
+			case EigenType.Adjacency:
+				g.DrawString(eigen_smallest.ToString().Substring(0, Math.Min(eigen_smallest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, height-38);
+				g.DrawString(eigen_largest.ToString().Substring(0, Math.Min(eigen_largest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, 27);
+				break;
+			case EigenType.Laplacian:
+				g.DrawString(eigen_smallest.ToString().Substring(0, Math.Min(eigen_smallest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, height-38);
+				g.DrawString(eigen_largest.ToString().Substring(0, Math.Min(eigen_largest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, 27);
+				break;
+			case EigenType.NormalizedLaplacian:
+				g.DrawString(eigen_smallest.ToString().Substring(0, Math.Min(eigen_smallest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, height-38);
+				g.DrawString(eigen_largest.ToString().Substring(0, Math.Min(eigen_largest.ToString().Length, 4)), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 3, 27);
+				break;
+		}
+		if(sortEigen == true)
+		{
+			g.DrawString("Node (sorted by λ)", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, (width/2) - 30, height-27);
+		}
+		else
+		{
+			g.DrawString("Node (sorted by degree)", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, (width/2) - 30, height-27);
+			g.DrawString(((Vertex)eigenvector[0]).ConnectedTo.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 27, height-27);
+			g.DrawString(((Vertex)eigenvector[eigenvector.Count-1]).ConnectedTo.Count.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, width-42, height-27);
+		}
+		
+		// Each node's x position is written back into its eigen information for this
+		// eigenvector index. The drawing loop below reads x from there. y is not set in this
+		// method and is read as already stored on the node.
+		for(int i = 0; i < eigenvector.Count; ++i)
+		{
+			Vertex node = (Vertex)eigenvector[i];
+			
+			// draw the vectors
+			if(sortEigen == true)
+			{
+				switch(eigenType)
+				{
+					case EigenType.Adjacency:
+						// With n nodes, x = 32 + (i/n)*(width-60). For example, with n=4 and
+						// width=260, i=0 gives 32 and i=3 gives 182. The last node never
+						// reaches the right end of the axis.
+						node.AdjacencyEigenInformation.x[which] = 32 + (1-(( (double)(eigenvector.Count-i)) / (((double)eigenvector.Count))))*(width-60);
+						break;
+					case EigenType.Laplacian:
+						node.LaplacianEigenInformation.x[which] = 32 + (1-(( (double)(eigenvector.Count-i)) / (((double)eigenvector.Count))))*(width-60);
+						break;
+					case EigenType.NormalizedLaplacian:
+						node.NormalizedLaplacianEigenInformation.x[which] = 32 + (1-(( (double)(eigenvector.Count-i)) / (((double)eigenvector.Count))))*(width-60);
+						break;
+				}
+			}
+			else
+			{
+				// maxVal is taken from the first sorted node and minVal from the last. For
+				// example, with first degree 1 and last degree 5, a degree-1 node gives
+				// (5-1)/(5-1)=1, so x=32, and a degree-5 node gives x=32+(width-60). The first
+				// node lands at the left edge and the last at the right.
+				double maxVal = ((Vertex)eigenvector[0]).Degree;
+				double minVal = ((Vertex)eigenvector[eigenvector.Count-1]).Degree;
+				// When all degrees are equal the map would be 0/0, and the nodes are centred instead.
+				double x = minVal == maxVal ? 30 + 0.5*(width-60) : 32 + (1-(( (double)(minVal-node.Degree)) / (((double)(minVal-maxVal)))))*(width-60);
+				switch(eigenType)
+				{
+					case EigenType.Adjacency:
+						node.AdjacencyEigenInformation.x[which] = x;
+						break;
+					case EigenType.Laplacian:
+						node.LaplacianEigenInformation.x[which] = x;
+						break;
+					case EigenType.NormalizedLaplacian:
+						node.NormalizedLaplacianEigenInformation.x[which] = x;
+						break;
+				}
+			}
+		}
+		
+		// draw all nodes' eigenvalues
+		for(int i = 0; i < eigenvector.Count; ++i)
+		{
+			Vertex node = (Vertex)eigenvector[i];
+			// The selected vertex is skipped here so it is drawn only once, in red, on top of
+			// the others.
+			if(node == vertex)
+				continue;
+			switch(eigenType)
+			{
+				case EigenType.Adjacency:
+					g.DrawEllipse(grayPen, (int)node.AdjacencyEigenInformation.x[which], (int)node.AdjacencyEigenInformation.y[which], 4, 4);
+					break;
+				case EigenType.Laplacian:
+					g.DrawEllipse(grayPen, (int)node.LaplacianEigenInformation.x[which], (int)node.LaplacianEigenInformation.y[which], 4, 4);
+					break;
+				case EigenType.NormalizedLaplacian:
+					g.DrawEllipse(grayPen, (int)node.NormalizedLaplacianEigenInformation.x[which], (int)node.NormalizedLaplacianEigenInformation.y[which], 4, 4);
+					break;
+			}
+		}
+		
+		// draw the currently selected vertex
+		switch(eigenType)
+		{
+			case EigenType.Adjacency:
+				// The filled 6x6 circle is shifted by -1 so it sits centred over the 4x4
+				// outline used for every other node.
+				g.FillEllipse(redBrush, (int)vertex.AdjacencyEigenInformation.x[which]-1, (int)vertex.AdjacencyEigenInformation.y[which]-1, 6, 6);
+				break;
+			case EigenType.Laplacian:
+				g.FillEllipse(redBrush, (int)vertex.LaplacianEigenInformation.x[which]-1, (int)vertex.LaplacianEigenInformation.y[which]-1, 6, 6);
+				break;
+			case EigenType.NormalizedLaplacian:
+				g.FillEllipse(redBrush, (int)vertex.NormalizedLaplacianEigenInformation.x[which]-1, (int)vertex.NormalizedLaplacianEigenInformation.y[which]-1, 6, 6);
+				break;
+		}
+		return pic;
+	}
 
 } // End ConnectedComponent class
 } // End SpectralNet namespace
