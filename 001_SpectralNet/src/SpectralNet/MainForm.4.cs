@@ -766,9 +766,7 @@ namespace SpectralNet
 		{
 			Vertex current = (Vertex)graph.Vertices[id];
 
-			graphDisplay.Image = (Image)graph.drawGraph();
-			if(graph.pcaCalculated)
-				pcaDisplay.Image = (Image)graph.drawPcaGraph();
+			refreshGraphs();
 
 			vDegree.Text = "Degree: " + current.Degree;
 
@@ -807,8 +805,6 @@ namespace SpectralNet
 				drawIVP(adjIVP, EigenType.Adjacency);
 				drawIVP(lapIVP, EigenType.Laplacian);
 				drawIVP(normLapIVP, EigenType.NormalizedLaplacian);
-
-				laplacianDisplay.Image = (Image)current.ConnectedComponent.drawLaplacianGraph(current);
 
 				vCC.Text = "C(k): " + current.ClusterCoeff;
 				vDist.Text = "Dist(min,max,avg) = (" + truncateDecimal(current.MinDist.ToString(),7) + "," + truncateDecimal(current.MaxDist.ToString(),7) + "," + truncateDecimal(current.AvgDist.ToString(),7) + ")";
