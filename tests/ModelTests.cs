@@ -51,6 +51,9 @@ namespace SpectralNet.Tests
         Assert.Equal(i < 5, g.getVertex(i).hasComponentInfo);
       Assert.NotNull(g.getVertex(0).ConnectedComponent.adjEigens);
       Assert.Null(g.getVertex(5).ConnectedComponent.adjEigens);
+      // a second run places every vertex again
+      g.UpdateComponents();
+      Assert.Equal(new[] { 1, 3, 5 }, g.Components.Cast<ConnectedComponent>().Select(c => c.NumVertices).OrderBy(x => x));
     }
 
     [Fact]

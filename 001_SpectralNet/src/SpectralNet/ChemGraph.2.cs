@@ -85,15 +85,16 @@ namespace SpectralNet
 		}
 
 		/// <summary>
-		/// This rebuilds the components with a breadth-first search. The marked flags are never
-		/// cleared here, so a vertex marked by an earlier call is skipped and will not be placed in
-		/// any new component.
+		/// This rebuilds the components with a breadth-first search. The marked flags of an earlier
+		/// call are cleared first, so every vertex is placed in a new component.
 		/// </summary>
 		public void UpdateComponents()
 		{
 			_traceContext?.Write("ChemGraph.UpdateComponents", "Beginning");
 			//...use a simple BFS to figure out the components.
 			_components = new ArrayList();
+			foreach (DictionaryEntry de in _vertices)
+				((Vertex)(de.Value)).marked = false;
 
 			//first BFS
 			foreach (DictionaryEntry de in _vertices)

@@ -369,6 +369,9 @@ public partial class ConnectedComponent
     private void findPathLengths()
     {
         _shortestPath = new double[_vertices.Count, _vertices.Count];
+        // A collapse recalculates the component, so the range of the earlier run is dropped.
+        _minAvgPathLength = double.MaxValue;
+        _maxAvgPathLength = double.MinValue;
         // If all the weights are equal, use the faster breadth-first traversal algorithm, otherwise, implement the Floyd algorithm
 
         if (Graph.minEdgeWeight == Graph.maxEdgeWeight)
