@@ -190,14 +190,16 @@ namespace SpectralNet.Tests
     [Fact]
     public void RawData_Eigenmap_HeatKernel()
     {
-      // Nearest later point (K = 1): p0->p3 (d 1), p1->p3 (d^2 18), p2->p3 (d^2 85); weight exp(-d^2/100).
+      // Nearest point not yet linked (K = 1): p0->p3 (d 1), p1->p3 (d^2 18), p2->p1 (d^2 25), p3->p2 (d^2 85);
+      // weight exp(-d^2/100).
       string raw = "id\tx\ty\np0\t0\t0\np1\t3\t4\np2\t6\t8\np3\t0\t1\n";
       using (Window w = BuildFromFile("inputRawData", "btnChooseFileRaw", "inputRawDataUpload", raw, "rbEigenmap", "1", "cbPCAEigenmap", "0", "tbKEigenmap", "1", "rbEdgeWeightsHeatKernel", "1", "tbTEigenmap", "100"))
       {
         ChemGraph g = w.Graph;
-        Assert.Equal(3, g.NumEdges);
+        Assert.Equal(4, g.NumEdges);
         Assert.Equal(Math.Exp(-0.01), W(g, "p0", "p3"), 9);
         Assert.Equal(Math.Exp(-0.18), W(g, "p1", "p3"), 9);
+        Assert.Equal(Math.Exp(-0.25), W(g, "p1", "p2"), 9);
         Assert.Equal(Math.Exp(-0.85), W(g, "p2", "p3"), 9);
         Assert.False(g.pcaCalculated);
       }

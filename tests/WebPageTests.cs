@@ -206,6 +206,10 @@ namespace SpectralNet.Tests
             Assert.Contains("Connected component has 4 nodes", b.Text("connInfo"));
             // L = [[1,-1,0,0],[-1,3,-2,0],[0,-2,3,-1],[0,0,-1,1]]: eigenvalues 0, 2, 3 ± √5
             Near(new[] { 0, 3 - Math.Sqrt(5), 2, 3 + Math.Sqrt(5) }, b.Eigens("lblLapEigens"));
+            // a distance of eight digits is shown whole
+            b = new Browser(site.Url);
+            b.Submit("inputNodeEdges", null, new Dictionary<string, string[]> { { "inputNodeEdgesUpload", new[] { "w.txt", "a\tb\t12345678\nb\tc\t1\nc\td\t1\n" } } });
+            Assert.True(double.Parse(b.Text("vDist").Split('(')[2].Split(',')[1], CultureInfo.InvariantCulture) >= 12345678, b.Text("vDist"));
 
             // adjacency matrix: the path of 4 vertices, Laplacian 0, 2-√2, 2, 2+√2
             b = new Browser(site.Url);
@@ -223,6 +227,12 @@ namespace SpectralNet.Tests
                 new[] { "raw.txt", "id\tc1\tc2\tc3\nr1\t1\t2\t0.5\nr2\t2\t1\t1.5\nr3\t3\t5\t2\nr4\t4\t3\t7\nr5\t5\t8\t1\nr6\t6\t2\t4\n" } } });
             Assert.Equal(new[] { "r1", "r2", "r3", "r4", "r5", "r6" }, b.Options("verticesLB").OrderBy(s => s).ToArray());
             Assert.Contains("id=\"rbDisplayPCA\"", b.Html);
+            // K = 1 without PCA: p2's nearest is p1, and p3's nearest not yet linked is p2
+            b = new Browser(site.Url);
+            b.Submit("inputRawData", new Dictionary<string, string> { { "tbKEigenmap", "1" }, { "cbPCAEigenmap", null } }, new Dictionary<string, string[]> { { "inputRawDataUpload",
+                new[] { "raw.txt", "id\tx\ty\np0\t0\t0\np1\t3\t4\np2\t6\t8\np3\t0\t1\n" } } });
+            b.Post(new Dictionary<string, string> { { "verticesLB", b.OptionValue("verticesLB", "p2") } });
+            Assert.Equal(new[] { "p1", "p3" }, b.Options("edgesLB").OrderBy(s => s).ToArray());
 
             // n-mode projection: chemicals 1A1..4D4 all joined to x and y become a K4 of weight 1*1+1*1 = 2
             b = new Browser(site.Url);

@@ -85,16 +85,15 @@ namespace SpectralNet
 
         public static string truncateDecimal(string str, int numAfterDecimalPoint)
         {
-            // With no decimal point IndexOf returns -1, so index becomes numAfterDecimalPoint;
-            // e.g. "3.14159" with 2 gives index 4 and "3.14". An exponent is kept: "-9.04E-17"
-            // with 1 gives "-9.0E-17".
+            // "3.14159" with 2 gives index 4 and "3.14"; a number with no decimal point is kept
+            // whole. An exponent is kept: "-9.04E-17" with 1 gives "-9.0E-17".
             int index = str.IndexOf(".") + numAfterDecimalPoint + 1;
             int exponent = str.IndexOf("E");
             if(exponent < 0)
             {
                 exponent = str.Length;
             }
-            if(index < exponent)
+            if(str.IndexOf(".") >= 0 && index < exponent)
             {
                 return str.Substring(0, index) + str.Substring(exponent);
             }

@@ -306,7 +306,7 @@ namespace SpectralNet
 
 					ArrayList edgeList = new ArrayList(nodes.Length);
 
-					for (int j = i+1; j < nodes.Length; j++) 
+					for (int j = 0; j < nodes.Length; j++) 
 					{
 						NodeDoubleVector nb = (NodeDoubleVector) nodes[j];
 						//just calculate eucledian distance and add an edge
@@ -488,6 +488,10 @@ namespace SpectralNet
 
 			Trace.Write("Submit_Click", "Added "+g.NumVertices+" vertices");
 
+			//random number seeding: one generator for every pair
+			long dataOffset = DateTime.Now.Ticks % 1000000;
+			Random ptest = new Random((int) (dataOffset));
+
 			for (int i = 1; i <= totalNodes; i++) 
 			{
 				for (int j = i+1; j <= totalNodes; j++) 
@@ -495,8 +499,6 @@ namespace SpectralNet
 					double coinFlip;
 
 					//random number generator here... 100 nodes, 0.1 probability of edge existence, 0.2 create a vertex here or don't
-					long dataOffset = DateTime.Now.Ticks % 1000000;                    
-					Random ptest = new Random((int) (i*j + dataOffset));
 					coinFlip = ptest.NextDouble();
 
 					if (coinFlip <= pConnect) 
@@ -538,6 +540,9 @@ namespace SpectralNet
 			g.addEdge(0,1,"",1);
 			g.addEdge(0,2,"",1);
 			n = 4;
+			//random number seeding: one generator for every trial
+			long dataOffset = DateTime.Now.Ticks % 1000000;
+			Random ptest = new Random((int) (dataOffset));
 			for (int i = 3; i < totalSteps; i++) 
 			{
 				g.addVertex(i,"SF "+i.ToString(),false);
@@ -546,9 +551,6 @@ namespace SpectralNet
 					double p = m * ((double) ((Vertex) g.Vertices[j]).ConnectedTo.Count / n);
 
 					//random number generator here... 100 nodes, 0.1 probability of edge existence, 0.2 create a vertex here or don't
-					
-					long dataOffset = DateTime.Now.Ticks % 1000000;                    
-					Random ptest = new Random((int) (i*j + dataOffset));
 					double coinFlip = ptest.NextDouble();
 
 					if (coinFlip <= p) 

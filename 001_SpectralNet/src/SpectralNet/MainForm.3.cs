@@ -328,6 +328,7 @@ namespace SpectralNet
 				rawfile.BaseStream.Seek(0, SeekOrigin.Begin);
 				// A fresh reader is needed because the old one has buffered data past the seek;
 				// the matrix sized from the first pass is filled by this second pass.
+				rawfile.Close();
 				rawfile = new StreamReader(filename);
 
 				
@@ -415,9 +416,9 @@ namespace SpectralNet
 				for (int i = 0; i < nodeArray.Length; i++) {
 					NodeDoubleVector node1 = nodeArray[i];
 					ArrayList tempArrayList = new ArrayList(nodeArray.Length);
-					// Only pairs with j > i are scored, so each unordered pair is considered once
-					// and the neighbour limit counts only later nodes for each row.
-					for (int j = i+1; j < nodeArray.Length; j++) {
+					// Every other node not yet linked to this one is scored, so each node picks
+					// its neighbours among all the others.
+					for (int j = 0; j < nodeArray.Length; j++) {
 						NodeDoubleVector node2 = nodeArray[j];
 						double weightValue = 0;
 						if (node1.correspondingNode!=node2.correspondingNode && !node1.correspondingNode.ConnectedTo.Contains(node2.correspondingNode)) {
@@ -500,6 +501,7 @@ namespace SpectralNet
 
 				//reset and parse out data for real.
 				rawfile.BaseStream.Seek(0, SeekOrigin.Begin);
+				rawfile.Close();
 				rawfile = new StreamReader(filename);
 				thisLine = rawfile.ReadLine().ToString();
 				while( rawfile.Peek() >= 0 ) {
@@ -519,6 +521,7 @@ namespace SpectralNet
 				}
 			}
 				
+			rawfile.Close();
 			return G;
 		}
 
@@ -539,15 +542,15 @@ namespace SpectralNet
 				chChemicalNetwork.addVertex(i, "ER " + i.ToString(), false);
 			}
 
+			// One generator, seeded from the clock, draws every pair's value in turn, so the pairs
+			// are independent.
+			long tickCount = System.DateTime.Now.Ticks % 1000000;
+			Random randomGenerator = new Random((int) (tickCount));
+
 			for (int i = 1; i <= numberVertices; i++)	{
 				for (int j = i+1; j <= numberVertices; j++) {
 					double randomNumber;
 		
-					// A new generator per pair is seeded from the pair product plus the clock, so
-					// each pair draws its own first value.
-					long tickCount = System.DateTime.Now.Ticks % 1000000;
-					Random randomGenerator = new Random((int) ((i*j) + tickCount));
-			
 					randomNumber = randomGenerator.NextDouble();
 					if (randomNumber <= pEdge) {
 						// Vertices are looked up by key i, which runs from 1 to n because
@@ -587,6 +590,9 @@ namespace SpectralNet
 			// the sum of degrees.
 			double K = 4;
 
+			long tickCount = System.DateTime.Now.Ticks % 1000000;
+			Random randomGenerator = new Random((int) (tickCount));
+
 			for (int i = 3; i < n; i++) {
 				chChemicalNetwork.addVertex(i, "SF " + i.ToString(), false);
 				for (int j = 0; j < i; j++){
@@ -594,8 +600,6 @@ namespace SpectralNet
 					// of degree 2 with K = 8 and m = 2 gets 0.5.
 					double probability = m * (((Vertex)chChemicalNetwork.Vertices[j]).ConnectedTo.Count / K);
 
-					long tickCount = System.DateTime.Now.Ticks % 1000000;
-					Random randomGenerator = new Random((int) ((i*j) + tickCount));
 					double randomNumber = randomGenerator.NextDouble();
 
 					if (randomNumber <= probability) {
@@ -788,6 +792,7 @@ namespace SpectralNet
 				genericSplit = vertexLine.Split(spaceSplit);
 				chChemicalNetwork.addEdge(int.Parse(genericSplit[0]), int.Parse(genericSplit[1]), "", 1);
 			}
+			outputFile.Close();
 			return chChemicalNetwork;
 		}
 
@@ -814,6 +819,7 @@ namespace SpectralNet
 				countLines++;
 			}
 			nodeNodeWeightFile.BaseStream.Seek(0, SeekOrigin.Begin);
+			nodeNodeWeightFile.Close();
 			nodeNodeWeightFile = new StreamReader(filename);
 			if (fromCommandLine) {
 				nodeNodeWeightFile.ReadLine();
@@ -868,6 +874,7 @@ namespace SpectralNet
 				}
 			}
 
+			nodeNodeWeightFile.Close();
 			return chChemicalNetwork;
 		}	
 

@@ -100,6 +100,10 @@ namespace SpectralNet
 			{
 				return null;
 			}
+			finally
+			{
+				sr.Close();
+			}
 		}
 		#endregion
 		
@@ -833,14 +837,13 @@ namespace SpectralNet
 		#region Math Utility Methods
 		public static string truncateDecimal(string str, int numAfterDecimalPoint)
 		{
-			// If there is no point, IndexOf returns -1, so the cut falls at numAfterDecimalPoint
-			// characters. Example: "3.14159265" with 7 keeps "3.1415926". An exponent is kept:
-			// "-9.04411604060478E-17" with 10 gives "-9.0441160406E-17".
+			// Example: "3.14159265" with 7 keeps "3.1415926"; a number with no point is kept whole.
+			// An exponent is kept: "-9.04411604060478E-17" with 10 gives "-9.0441160406E-17".
 			int ind = str.IndexOf(".") + numAfterDecimalPoint + 1;
 			int exp = str.IndexOf("E");
 			if(exp < 0)
 				exp = str.Length;
-			if(ind < exp)
+			if(str.IndexOf(".") >= 0 && ind < exp)
 				return str.Substring(0,ind) + str.Substring(exp);
 			return str;
 		}
