@@ -519,18 +519,31 @@ namespace SpectralNet.Tests
         w.Set("rbDisplayLaplacian", "Checked", true);
         string path = Temp(null);
         w.Files.Enqueue(path);
+        // a locale with a decimal comma (it flows with the click to the window's thread): VRML numbers keep their point
+        System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
         w.Click("btnExportVRML");
+        Thread.CurrentThread.CurrentCulture = culture;
         Assert.Equal("VRML export complete.", w.Messages.Last());
         string wrl = File.ReadAllText(path);
         Assert.StartsWith("#VRML V2.0 utf8", wrl);
         Assert.Equal(5, wrl.Split(new[] { "MyPoint {" }, StringSplitOptions.None).Length - 1);
         Assert.Contains("pString \"B\"\n\tpColor 1 0 0", wrl.Replace("\r", ""));
+        Assert.All(wrl.Split('\n').Where(l => l.Contains("pTranslation") || l.Contains("pColor")), l => Assert.DoesNotContain(",", l));
         Assert.True(w.Get(() => w.Form.Enabled));
 
         // a vertex without spectra brings back the main view, which has no VRML export
         Select(w, "X");
         Assert.True(w.Get(() => w.C<RadioButton>("rbDisplayMain").Checked));
         Assert.False(w.Get(() => w.C<Button>("btnExportVRML").Enabled));
+      }
+      // a PCA of two variables has no third score: the export fails and leaves the window usable
+      using (Window w = BuildFromFile("inputRawData", "btnChooseFileRaw", "inputRawDataUpload", "id\tx\ty\np0\t1\t2\np1\t2\t1\np2\t3\t5\np3\t4\t3\n", "rawCorrelate", "1", "tbRelevanceThresholdRawData", "0"))
+      {
+        w.Set("rbDisplayPCA", "Checked", true);
+        w.Files.Enqueue(Temp(null));
+        Assert.Throws<Exception>(() => w.Click("btnExportVRML"));
+        Assert.True(w.Get(() => w.Form.Enabled));
       }
     }
 

@@ -147,134 +147,140 @@ namespace SpectralNet
 				return;
 			}
 
-			// Disable the active form while the export runs. It is enabled again only after the
-			// success message, so the form stays disabled if an exception escapes before that
-			// point.
+			// Disable the active form while the export runs. The finally block closes the file and
+			// enables the form again, also when an exception escapes, e.g. a PCA of two variables
+			// that has no third score for z.
 			this.Enabled = false;
-
-			ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
-
-			// setup xyz coords from embedding //
-			if (graph.DisplayType == displayType.LaplacianLLE)
+			try
 			{
-				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
-				{
-					Vertex v = (Vertex)de.Value;
+				ConnectedComponent cc = graph.SelectedVertex.ConnectedComponent;
 
-					v.XVRML = v.getLaplacianEigenvalue(1);
-					v.YVRML = v.getLaplacianEigenvalue(2);
-					v.ZVRML = v.getLaplacianEigenvalue(3);
+				// setup xyz coords from embedding //
+				if (graph.DisplayType == displayType.LaplacianLLE)
+				{
+					foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+					{
+						Vertex v = (Vertex)de.Value;
+
+						v.XVRML = v.getLaplacianEigenvalue(1);
+						v.YVRML = v.getLaplacianEigenvalue(2);
+						v.ZVRML = v.getLaplacianEigenvalue(3);
+					}
 				}
-			}
-			else if (graph.DisplayType == displayType.PCA)
-			{
-				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+				else if (graph.DisplayType == displayType.PCA)
 				{
-					Vertex v = (Vertex)de.Value;
+					foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+					{
+						Vertex v = (Vertex)de.Value;
 
-					v.XVRML = v.getPcaValue(0);
-					v.YVRML = v.getPcaValue(1);
-					v.ZVRML = v.getPcaValue(2);
-				}
-			}
-			else
-			{
-				throw new Exception("Unknown display type: cannot export as VRML.");
-			}
-
-			// normalize //
-			double minx = double.MaxValue, maxx = double.MinValue, miny = double.MaxValue, maxy = double.MinValue, minz = double.MaxValue, maxz = double.MinValue;
-
-			foreach (System.Collections.DictionaryEntry de in cc.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-
-				if (v.XVRML < minx)
-					minx = v.XVRML;
-				if (v.XVRML > maxx)
-					maxx = v.XVRML;
-				if (v.YVRML < miny)
-					miny = v.YVRML;
-				if (v.YVRML > maxy)
-					maxy = v.YVRML;
-				if (v.ZVRML < minz)
-					minz = v.ZVRML;
-				if (v.ZVRML > maxz)
-					maxz = v.ZVRML;
-			}
-
-			foreach (System.Collections.DictionaryEntry de in cc.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-
-				// Centre each axis on the midpoint of its range. This uses the min and max from
-				// the previous pass, so that pass must finish before any coordinate is shifted.
-				v.XVRML = v.XVRML - (maxx + minx) / 2.0;
-				v.YVRML = v.YVRML - (maxy + miny) / 2.0;
-				v.ZVRML = v.ZVRML - (maxz + minz) / 2.0;
-			}
-
-			// Scale factor maps each axis onto roughly [-4, 4]: after centring, the largest
-			// coordinate equals the half-range, so maxx = 3 and minx = -1 gives centre 1,
-			// half-range 2 and factor 2. If every vertex shares one coordinate the half-range is
-			// zero and the factor is infinite.
-			double scaleFactorx = 4.0 / (maxx - (maxx + minx) / 2.0);
-			double scaleFactory = 4.0 / (maxy - (maxy + miny) / 2.0);
-			double scaleFactorz = 4.0 / (maxz - (maxz + minz) / 2.0);
-
-			foreach (System.Collections.DictionaryEntry de in cc.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-
-				v.XVRML = v.XVRML * scaleFactorx;
-				v.YVRML = v.YVRML * scaleFactory;
-				v.ZVRML = v.ZVRML * scaleFactorz;
-			}
-
-			// //////////////////// //
-
-			writeVRMLHeaderToStreamWriter(wrlFile);
-
-			// The selected vertex is drawn red and every other vertex dark blue.
-			foreach (System.Collections.DictionaryEntry de in cc.Vertices)
-			{
-				Vertex v = (Vertex)de.Value;
-
-				if (v == graph.SelectedVertex)
-				{
-					writeVertexToVRML(wrlFile, v, Color.Red);
+						v.XVRML = v.getPcaValue(0);
+						v.YVRML = v.getPcaValue(1);
+						v.ZVRML = v.getPcaValue(2);
+					}
 				}
 				else
 				{
-					writeVertexToVRML(wrlFile, v, Color.DarkBlue);
+					throw new Exception("Unknown display type: cannot export as VRML.");
 				}
-			}
 
-			// An edge touching the selected vertex is written only when cbDrawConnectedEdges is
-			// checked. Any other edge is written only when cbDrawOtherEdges is checked. The two
-			// tests are complementary, so each edge is written at most once.
-			foreach (Edge edge in cc.Edges)
+				// normalize //
+				double minx = double.MaxValue, maxx = double.MinValue, miny = double.MaxValue, maxy = double.MinValue, minz = double.MaxValue, maxz = double.MinValue;
+
+				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+				{
+					Vertex v = (Vertex)de.Value;
+
+					if (v.XVRML < minx)
+						minx = v.XVRML;
+					if (v.XVRML > maxx)
+						maxx = v.XVRML;
+					if (v.YVRML < miny)
+						miny = v.YVRML;
+					if (v.YVRML > maxy)
+						maxy = v.YVRML;
+					if (v.ZVRML < minz)
+						minz = v.ZVRML;
+					if (v.ZVRML > maxz)
+						maxz = v.ZVRML;
+				}
+
+				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+				{
+					Vertex v = (Vertex)de.Value;
+
+					// Centre each axis on the midpoint of its range. This uses the min and max from
+					// the previous pass, so that pass must finish before any coordinate is shifted.
+					v.XVRML = v.XVRML - (maxx + minx) / 2.0;
+					v.YVRML = v.YVRML - (maxy + miny) / 2.0;
+					v.ZVRML = v.ZVRML - (maxz + minz) / 2.0;
+				}
+
+				// Scale factor maps each axis onto roughly [-4, 4]: after centring, the largest
+				// coordinate equals the half-range, so maxx = 3 and minx = -1 gives centre 1,
+				// half-range 2 and factor 2. If every vertex shares one coordinate the half-range is
+				// zero and the factor is infinite.
+				double scaleFactorx = 4.0 / (maxx - (maxx + minx) / 2.0);
+				double scaleFactory = 4.0 / (maxy - (maxy + miny) / 2.0);
+				double scaleFactorz = 4.0 / (maxz - (maxz + minz) / 2.0);
+
+				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+				{
+					Vertex v = (Vertex)de.Value;
+
+					v.XVRML = v.XVRML * scaleFactorx;
+					v.YVRML = v.YVRML * scaleFactory;
+					v.ZVRML = v.ZVRML * scaleFactorz;
+				}
+
+				// //////////////////// //
+
+				writeVRMLHeaderToStreamWriter(wrlFile);
+
+				// The selected vertex is drawn red and every other vertex dark blue.
+				foreach (System.Collections.DictionaryEntry de in cc.Vertices)
+				{
+					Vertex v = (Vertex)de.Value;
+
+					if (v == graph.SelectedVertex)
+					{
+						writeVertexToVRML(wrlFile, v, Color.Red);
+					}
+					else
+					{
+						writeVertexToVRML(wrlFile, v, Color.DarkBlue);
+					}
+				}
+
+				// An edge touching the selected vertex is written only when cbDrawConnectedEdges is
+				// checked. Any other edge is written only when cbDrawOtherEdges is checked. The two
+				// tests are complementary, so each edge is written at most once.
+				foreach (Edge edge in cc.Edges)
+				{
+					if (edge.v1 == graph.SelectedVertex || edge.v2 == graph.SelectedVertex)
+					{
+						if (cbDrawConnectedEdges.Checked)
+						{
+							writeEdgeToVRML(wrlFile, edge, graph.minEdgeWeight, graph.maxEdgeWeight);
+						}
+					}
+					if (edge.v1 != graph.SelectedVertex && edge.v2 != graph.SelectedVertex)
+					{
+						if (cbDrawOtherEdges.Checked)
+						{
+							writeEdgeToVRML(wrlFile, edge, graph.minEdgeWeight, graph.maxEdgeWeight);
+						}
+					}
+				}
+
+				wrlFile.Close();
+
+				MessageBox.Show("VRML export complete.");
+			}
+			finally
 			{
-				if (edge.v1 == graph.SelectedVertex || edge.v2 == graph.SelectedVertex)
-				{
-					if (cbDrawConnectedEdges.Checked)
-					{
-						writeEdgeToVRML(wrlFile, edge, graph.minEdgeWeight, graph.maxEdgeWeight);
-					}
-				}
-				if (edge.v1 != graph.SelectedVertex && edge.v2 != graph.SelectedVertex)
-				{
-					if (cbDrawOtherEdges.Checked)
-					{
-						writeEdgeToVRML(wrlFile, edge, graph.minEdgeWeight, graph.maxEdgeWeight);
-					}
-				}
+				wrlFile.Close();
+				this.Enabled = true;
 			}
-
-			wrlFile.Close();
-
-			MessageBox.Show("VRML export complete.");
-			this.Enabled = true;
 		}
 
 		// DRAW DIAGRAM BOX METHODS //
@@ -446,6 +452,7 @@ namespace SpectralNet
 				g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
             }
 
+			g.Dispose();
 			ib.Image = bmp;
 		}
 

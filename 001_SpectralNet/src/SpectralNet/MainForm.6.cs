@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Text;
 
 namespace SpectralNet
@@ -19,11 +20,12 @@ namespace SpectralNet
 			double blue = ((double) c.B) / 255;
 
 			// This uses the MyPoint PROTO, which must already be in the file. Write the header
-			// first.
+			// first. Numbers are written with a decimal point, as VRML reads them, whatever the
+			// locale.
 			sw.WriteLine("MyPoint {");
-			sw.WriteLine("	pTranslation " + v.XVRML + " " + v.YVRML + " " + v.ZVRML);
+			sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "	pTranslation {0} {1} {2}", v.XVRML, v.YVRML, v.ZVRML));
 			sw.WriteLine("	pString \"" + v.Label + "\"");
-			sw.WriteLine("	pColor " + red + " " + green + " " + blue);
+			sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "	pColor {0} {1} {2}", red, green, blue));
 			sw.WriteLine("}");
 			sw.WriteLine("");
 		}
@@ -47,8 +49,8 @@ namespace SpectralNet
 			// This uses the myLine PROTO from the header. The spine runs from one end vertex to
 			// the other, giving a two-point tube.
 			sw.WriteLine("myLine {");
-			sw.WriteLine("	pSpine [" + e.v1.XVRML + " " + e.v1.YVRML + " " + e.v1.ZVRML + ", " + e.v2.XVRML + " " + e.v2.YVRML + " " + e.v2.ZVRML + "]");
-			sw.WriteLine("	pColor " + col + " " + col + " " + col);
+			sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "	pSpine [{0} {1} {2}, {3} {4} {5}]", e.v1.XVRML, e.v1.YVRML, e.v1.ZVRML, e.v2.XVRML, e.v2.YVRML, e.v2.ZVRML));
+			sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "	pColor {0} {1} {2}", col, col, col));
 			sw.WriteLine("}");
 			sw.WriteLine("");
 		}

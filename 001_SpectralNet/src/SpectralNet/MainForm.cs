@@ -416,10 +416,13 @@ namespace SpectralNet
             // finalizer path they may already be gone and must not be touched.
             if (disposing)
             {
-                // The pens and brushes declared above are not in this container, so disposing it
-                // does not release them.
+                // The pens and brushes declared above are not in this container, so they are
+                // released here beside it.
                 if ( components != null )
                     components.Dispose();
+                foreach (IDisposable tool in new IDisposable[] { whitePen, grayPen, blackPen, bigBlackPen, dgPen, pinkPen, orangePen, redPen,
+                    whiteBrush, grayBrush, redBrush, greenBrush, blackBrush, orangeBrush, pinkBrush, darkGreenBrush, siennaBrush })
+                    tool.Dispose();
             }
             // The base call must run on both paths so the window handle and the base Form
             // resources are released.
