@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Security.Cryptography;
 
 namespace SpectralNet
 {
@@ -481,12 +482,14 @@ namespace SpectralNet
                     30 + ( int ) ( ( 1 - waitDistribution ) * ( height - 60 ) ) - 4, 8, 8 );
             }
 
-            // The filename has a random number so each redraw gets a new image URL. Two calls can
-            // still produce the same number and overwrite each other's file.
-            Random generator = new Random();
-            filename = "dd" + generator.Next() + ".gif";
+            // The filename has a random number, drawn as the export file names are, so each
+            // redraw gets a new image URL and two requests do not overwrite each other's file.
+            RandomNumberGenerator generator = RandomNumberGenerator.Create();
+            filename = "dd" + NextExportId( generator ) + ".gif";
 
             b.Save( Server.MapPath( "graphs/" + filename ), ImageFormat.Gif );
+            g.Dispose();
+            b.Dispose();
 
             // The file is registered with the graph, which keeps track of the generated images.
             State.Graph.addFile( Server.MapPath( "graphs/" + filename ) );
@@ -544,10 +547,12 @@ namespace SpectralNet
             }
             g.DrawEllipse( redPen, ( int ) selected.xAverageDistance, ( int ) selected.yAverageDistance, 4, 4 );
 
-            Random generator = new Random();
-            string filename = "apl" + generator.Next() + ".gif";
+            RandomNumberGenerator generator = RandomNumberGenerator.Create();
+            string filename = "apl" + NextExportId( generator ) + ".gif";
 
             b.Save( Server.MapPath( "graphs/" + filename ), ImageFormat.Gif );
+            g.Dispose();
+            b.Dispose();
 
             State.Graph.addFile( Server.MapPath( "graphs/" + filename ) );
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Security.Cryptography;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -31,10 +32,10 @@ namespace SpectralNet
 		/// </summary>
 		private string saveImage(System.Drawing.Image pic, string name)
 		{
-			Random rand = new Random();
+			RandomNumberGenerator rand = RandomNumberGenerator.Create();
 			// A random number is appended so each request writes a new file and the browser
 			// fetches the new image rather than a cached one.
-			string picfilename = name + rand.Next() + ".gif";
+			string picfilename = name + NextExportId(rand) + ".gif";
 			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
 			// The saved path is recorded on the graph so the graph keeps track of each generated
 			// file.
@@ -94,10 +95,12 @@ namespace SpectralNet
 				g.DrawEllipse(redPen, (int)(vertex.xCC), (int)(vertex.yCC), 4, 4);
 			}
 			
-			Random rand = new Random();
-			string picfilename = "cc" + rand.Next() + ".gif";
+			RandomNumberGenerator rand = RandomNumberGenerator.Create();
+			string picfilename = "cc" + NextExportId(rand) + ".gif";
 			
 			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
+			g.Dispose();
+			pic.Dispose();
 			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
 			graphClusterCoefficient.ImageUrl = "graphs/" + picfilename;
 		}
@@ -273,9 +276,11 @@ namespace SpectralNet
 			}			
 			
 			// save it out to a temporary file
-			Random rand = new Random();
-			string picfilename = "ivp" + eigenType.ToString() + rand.Next() + ".gif";
+			RandomNumberGenerator rand = RandomNumberGenerator.Create();
+			string picfilename = "ivp" + eigenType.ToString() + NextExportId(rand) + ".gif";
 			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
+			g.Dispose();
+			pic.Dispose();
 			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
 			
 			// point the image button at the new picture
