@@ -1,6 +1,8 @@
 // Tests of the statistics part (002). Expected values were computed independently with SciPy and
 // NumPy (scipy.stats f, gamma, norm, t; numpy.linalg lstsq and svd).
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Stats;
 using Xunit;
@@ -33,6 +35,9 @@ namespace CenterSpace.NMath.Stats.Tests
       HypothesisTest test = new HypothesisTest(new NormalDistribution(0.0, 1.0), 2.0, 0.05, HypothesisType.TwoSided);
       Assert.Equal(0.045500263896, test.P, 1e-10);
       Assert.True(test.Reject);
+      // Half of alpha in each tail, like P.
+      Assert.Equal(-1.959963984540, test.LeftCriticalValue, 1e-9);
+      Assert.Equal(1.959963984540, test.RightCriticalValue, 1e-9);
     }
 
     [Fact]
@@ -145,6 +150,49 @@ namespace CenterSpace.NMath.Stats.Tests
       LinearRegressionParameter slope = new LinearRegressionParameter(lr, 1);
       Assert.Equal(0.694684145097, slope.TStatisticPValue(2.0), 1e-9);
       Assert.Equal(2.306004135204, slope.TStatisticCriticalValue(0.05), 1e-9);
+    }
+
+    [Fact]
+    public void Anova_parameters_clone_to_their_own_class_and_swapped_interactions_hash_alike()
+    {
+      StreamingContext ctx = new StreamingContext();
+      AnovaRegressionInteractionParam ab = new AnovaRegressionInteractionParam(AnovaInfo("A", 1, "B", 2), ctx);
+      AnovaRegressionInteractionParam ba = new AnovaRegressionInteractionParam(AnovaInfo("B", 2, "A", 1), ctx);
+      Assert.True(ab.Equals(ba));
+      Assert.Single(new HashSet<object> { ab, ba });
+
+      SerializationInfo si = AnovaInfo("A", 1, "B", 2);
+      LinearRegressionParameter[] ps = { new AnovaRegressionParameter(si, ctx), new AnovaRegressionFactorParam(si, ctx),
+                                         new AnovaRegressionSubjectParam(si, ctx), ab };
+      foreach (LinearRegressionParameter p in ps) {
+        object copy = ((ICloneable)p).Clone();
+        Assert.IsType(p.GetType(), copy);
+        Assert.Equal(54.0, ((AnovaRegressionParameter)copy).SumOfSquares);
+      }
+    }
+
+    // The keys of every Anova parameter class; each class reads the ones it needs.
+    private static SerializationInfo AnovaInfo(string a, object aLevel, string b, object bLevel)
+    {
+      SerializationInfo si = new SerializationInfo(typeof(AnovaRegressionParameter), new FormatterConverter());
+      si.AddValue("paramIndex", 1);
+      si.AddValue("parameterValue", 3.0);
+      si.AddValue("degreesOfFreedom", 6);
+      si.AddValue("modelVariance", 1.0);
+      si.AddValue("parameterVariance", 2.0 / 3.0);
+      si.AddValue("sumOfSquares", 54.0);
+      si.AddValue("factorName", a);
+      si.AddValue("factorLevelType", aLevel.GetType());
+      si.AddValue("factorLevel", aLevel);
+      si.AddValue("encoding", 1.0);
+      si.AddValue("subjectNumber", 1);
+      si.AddValue("factorAName", a);
+      si.AddValue("factorALevelType", aLevel.GetType());
+      si.AddValue("factorALevel", aLevel);
+      si.AddValue("factorBName", b);
+      si.AddValue("factorBLevelType", bLevel.GetType());
+      si.AddValue("factorBLevel", bLevel);
+      return si;
     }
 
     // y = 1 + 2x plus fixed noise on x = 0..9, fitted with an intercept.

@@ -385,7 +385,7 @@ namespace CenterSpace.NMath.Stats
     // Returns the incomplete gamma series representation of gamma distribution
     private static double GammaSeries(double a, double x) 
     {
-      if (a <= 0 || x <= 0) 
+      if (a <= 0 || x < 0) 
       {
         return Double.NaN;
       } 
@@ -679,7 +679,7 @@ namespace CenterSpace.NMath.Stats
       if (Q == 0) 
       {
         double[] sol = new double[1];
-        sol[0] = (Math.Sign(R)*Math.Pow(Math.Abs(R), 1.0/3.0));
+        sol[0] = (Math.Sign(R)*Math.Pow(Math.Abs(R), 1.0/3.0)) - a2/3.0;
         return sol;
       }
 
@@ -838,15 +838,15 @@ namespace CenterSpace.NMath.Stats
     {
       if (x1 == 0) 
       {
-        c = 1;
-        s = 0;
+        c = 0;
+        s = 1;
 
         return x2;
       } 
       else if (x2 == 0) 
       {
-        c = 0;
-        s = 1;
+        c = 1;
+        s = 0;
 
         return x1;
       } 

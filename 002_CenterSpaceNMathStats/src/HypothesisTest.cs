@@ -61,13 +61,13 @@ public class HypothesisTest {
   }
 
   public double LeftCriticalValue {
-    // Uses the full alpha in the left tail, whatever Type is set to.
-    get { return distribution_.InverseCDF(alpha_); }
+    // A two-sided test puts half of alpha in each tail, as its P doubles the smaller tail.
+    get { return distribution_.InverseCDF(type_ == HypothesisType.TwoSided ? alpha_/2.0 : alpha_); }
   }
 
   public double RightCriticalValue {
-    // Uses the full alpha in the right tail, whatever Type is set to.
-    get { return distribution_.InverseCDF(1.0 - alpha_); }
+    // A two-sided test puts half of alpha in each tail, as its P doubles the smaller tail.
+    get { return distribution_.InverseCDF(1.0 - (type_ == HypothesisType.TwoSided ? alpha_/2.0 : alpha_)); }
   }
 
   public double LeftProbability {

@@ -96,8 +96,8 @@ namespace CenterSpace.NMath.Stats
     {
       TDistribution tstat = new TDistribution( degreesOfFreedom_ );
       // The quantile is taken at alpha/2 for a two-sided interval, so alpha 0.05 uses the 0.025
-      // point.
-      double stat = tstat.InverseCDF( alpha/2.0 );
+      // point. Abs keeps it positive, so the lower end is passed first.
+      double stat = Math.Abs( tstat.InverseCDF( alpha/2.0 ) );
       double x = Math.Sqrt( parameterVariance_ ) * stat;
       return new Interval( parameterValue_ - x, parameterValue_ + x, Interval.Type.Closed );
     }
@@ -274,7 +274,7 @@ namespace CenterSpace.NMath.Stats
   /// <seealso cref="AnovaRegressionInteractionParam"/>
   /// <seealso cref="AnovaRegressionSubjectParam"/>
   [Serializable]
-  public class AnovaRegressionParameter : LinearRegressionParameter, ISerializable
+  public class AnovaRegressionParameter : LinearRegressionParameter, ISerializable, ICloneable
   {
     #region Constructors
 
@@ -376,7 +376,7 @@ namespace CenterSpace.NMath.Stats
   /// <seealso cref="AnovaRegressionSubjectParam"/>
   [Serializable]
   public class AnovaRegressionFactorParam : AnovaRegressionParameter, 
-                                            ISerializable
+                                            ISerializable, ICloneable
   {
     #region Constructors
 
@@ -548,7 +548,7 @@ namespace CenterSpace.NMath.Stats
   /// <seealso cref="AnovaRegressionFactorParam"/>
   /// <seealso cref="AnovaRegressionSubjectParam"/>
   [Serializable]
-  public class AnovaRegressionInteractionParam : AnovaRegressionParameter, ISerializable
+  public class AnovaRegressionInteractionParam : AnovaRegressionParameter, ISerializable, ICloneable
   {
     #region Constructors
 
@@ -689,9 +689,9 @@ namespace CenterSpace.NMath.Stats
     /// </summary>
     public override int GetHashCode()
     {
-      string s = factorAName_ + factorALevel_ + 
-        factorBName_ + factorBLevel_;
-      return s.GetHashCode();
+      // XOR of the two factors' hashes does not depend on their order, as Equals does not.
+      return ( factorAName_ + factorALevel_ ).GetHashCode() ^
+        ( factorBName_ + factorBLevel_ ).GetHashCode();
     }
 
     #endregion // Object Overrides
@@ -741,7 +741,7 @@ namespace CenterSpace.NMath.Stats
   /// <seealso cref="AnovaRegressionFactorParam"/>
   /// <seealso cref="AnovaRegressionInteractionParam"/>
   [Serializable]
-  public class AnovaRegressionSubjectParam : AnovaRegressionFactorParam, ISerializable
+  public class AnovaRegressionSubjectParam : AnovaRegressionFactorParam, ISerializable, ICloneable
   {
 
     #region Constructors
