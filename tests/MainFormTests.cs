@@ -537,13 +537,12 @@ namespace SpectralNet.Tests
         Assert.True(w.Get(() => w.C<RadioButton>("rbDisplayMain").Checked));
         Assert.False(w.Get(() => w.C<Button>("btnExportVRML").Enabled));
       }
-      // a PCA of two variables has no third score: the export fails and leaves the window usable
+      // a PCA of two variables has no third score to export
       using (Window w = BuildFromFile("inputRawData", "btnChooseFileRaw", "inputRawDataUpload", "id\tx\ty\np0\t1\t2\np1\t2\t1\np2\t3\t5\np3\t4\t3\n", "rawCorrelate", "1", "tbRelevanceThresholdRawData", "0"))
       {
         w.Set("rbDisplayPCA", "Checked", true);
-        w.Files.Enqueue(Temp(null));
-        Assert.Throws<Exception>(() => w.Click("btnExportVRML"));
-        Assert.True(w.Get(() => w.Form.Enabled));
+        Assert.Equal(displayType.PCA, w.Graph.DisplayType);
+        Assert.False(w.Get(() => w.C<Button>("btnExportVRML").Enabled));
       }
     }
 

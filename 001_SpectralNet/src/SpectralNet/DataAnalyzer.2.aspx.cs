@@ -85,15 +85,17 @@ namespace SpectralNet
 
         public static string truncateDecimal(string str, int numAfterDecimalPoint)
         {
-            // "3.14159" with 2 gives index 4 and "3.14"; a number with no decimal point is kept
-            // whole. An exponent is kept: "-9.04E-17" with 1 gives "-9.0E-17".
-            int index = str.IndexOf(".") + numAfterDecimalPoint + 1;
+            // The decimal point is the culture's, as ToString wrote it. "3.14159" with 2 gives
+            // index 4 and "3.14"; a number with no decimal point is kept whole. An exponent is
+            // kept: "-9.04E-17" with 1 gives "-9.0E-17".
+            int point = str.IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
+            int index = point + numAfterDecimalPoint + 1;
             int exponent = str.IndexOf("E");
             if(exponent < 0)
             {
                 exponent = str.Length;
             }
-            if(str.IndexOf(".") >= 0 && index < exponent)
+            if(point >= 0 && index < exponent)
             {
                 return str.Substring(0, index) + str.Substring(exponent);
             }

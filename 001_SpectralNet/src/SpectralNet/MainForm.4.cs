@@ -358,8 +358,9 @@ namespace SpectralNet
 				graph.DisplayType = displayType.PCA;
 			else
 				graph.DisplayType = displayType.Normal;
-			// Only the embeddings have the third coordinate a VRML export needs.
-			btnExportVRML.Enabled = (rb != rbDisplayMain);
+			// Only the embeddings have the third coordinate a VRML export needs; a PCA of two
+			// variables has no third score.
+			btnExportVRML.Enabled = (rb != rbDisplayMain) && (rb != rbDisplayPCA || graph.pcaScores.Cols > 2);
 		}
 
 		#region Clickable event handlers 
@@ -837,13 +838,15 @@ namespace SpectralNet
 		#region Math Utility Methods
 		public static string truncateDecimal(string str, int numAfterDecimalPoint)
 		{
-			// Example: "3.14159265" with 7 keeps "3.1415926"; a number with no point is kept whole.
-			// An exponent is kept: "-9.04411604060478E-17" with 10 gives "-9.0441160406E-17".
-			int ind = str.IndexOf(".") + numAfterDecimalPoint + 1;
+			// The point is the culture's, as ToString wrote it. Example: "3.14159265" with 7 keeps
+			// "3.1415926"; a number with no point is kept whole. An exponent is kept:
+			// "-9.04411604060478E-17" with 10 gives "-9.0441160406E-17".
+			int point = str.IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
+			int ind = point + numAfterDecimalPoint + 1;
 			int exp = str.IndexOf("E");
 			if(exp < 0)
 				exp = str.Length;
-			if(str.IndexOf(".") >= 0 && ind < exp)
+			if(point >= 0 && ind < exp)
 				return str.Substring(0,ind) + str.Substring(exp);
 			return str;
 		}

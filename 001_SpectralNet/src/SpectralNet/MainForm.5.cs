@@ -148,8 +148,7 @@ namespace SpectralNet
 			}
 
 			// Disable the active form while the export runs. The finally block closes the file and
-			// enables the form again, also when an exception escapes, e.g. a PCA of two variables
-			// that has no third score for z.
+			// enables the form again, also when an exception escapes.
 			this.Enabled = false;
 			try
 			{
