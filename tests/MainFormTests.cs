@@ -631,11 +631,18 @@ namespace SpectralNet.Tests
     {
       using (Window w = NetWindow())
       {
+        Select(w, "A");
+        w.Set("rbDisplayLaplacian", "Checked", true);
         w.Click("button2");
         Assert.Equal("Are you sure you want to return to the first screen?", w.Messages.Last());
         Assert.Null(w.Graph);
         Assert.True(w.Get(() => w.C<Panel>("pnlStepOne").Visible));
         Assert.False(w.Get(() => w.C<Panel>("pnlMain").Visible));
+        // the next graph opens on the main view
+        w.Set("inputRandomER", "Checked", true);
+        w.Click("btnNextStep1");
+        w.Click("btnSubmit");
+        Assert.True(w.Get(() => w.C<PictureBox>("graphDisplay").Visible && !w.C<PictureBox>("laplacianDisplay").Visible));
       }
     }
 

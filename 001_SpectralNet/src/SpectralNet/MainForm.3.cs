@@ -195,6 +195,9 @@ namespace SpectralNet
 				this.rbDisplayPCA.Visible = false;
 			}
 
+			// A graph built after Return to start opens on the main view, whatever view the last
+			// one showed.
+			this.rbDisplayMain.Checked = true;
 			this.graph.DisplayType = displayType.Normal;
 			this.changeVertexToCurrent();
 
