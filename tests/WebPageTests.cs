@@ -13,7 +13,7 @@ using Xunit;
 
 namespace SpectralNet.Tests
 {
-    // Starts the site with 001_SpectralNet/serve.sh on a free loopback port and stops it afterwards.
+    // Starts the site with serve.sh on a free loopback port and stops it afterwards.
     public class SiteFixture : IDisposable
     {
         public readonly string Url;
@@ -23,8 +23,8 @@ namespace SpectralNet.Tests
         public SiteFixture()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "001_SpectralNet"))) dir = dir.Parent;
-            script = Path.Combine(dir.FullName, "001_SpectralNet", "serve.sh");
+            while (!File.Exists(Path.Combine(dir.FullName, "serve.sh"))) dir = dir.Parent;
+            script = Path.Combine(dir.FullName, "serve.sh");
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             port = ((IPEndPoint)l.LocalEndpoint).Port;
