@@ -448,7 +448,7 @@ namespace SpectralNet.Tests
         foreach (Vertex v in vs)
           Assert.Equal(32 + (v.Degree - dmin) / (dmax - dmin) * span, v.LaplacianEigenInformation.x[1], 6);
         w.Set("rbLapE1Eigenvector", "Checked", true);
-        Vertex[] byValue = vs.OrderBy(v => v.getLaplacianEigenvalue(1)).ToArray();
+        Vertex[] byValue = vs.OrderBy(v => v.getLaplacianEigenvectorEntry(1)).ToArray();
         for (int i = 0; i < byValue.Length; i++)
           Assert.Equal(32 + i / 5.0 * span, byValue[i].LaplacianEigenInformation.x[1], 6);
       }

@@ -94,13 +94,13 @@ namespace SpectralNet.Tests
       Near(new[] { 0.25, 0.375, 0.25, 0.375 }, p.getVertex(0).ConnectedComponent.lapIVP);
 
       // Fiedler vector of the path: cos(pi/8)/sqrt2 at the ends, cos(3pi/8)/sqrt2 inside, antisymmetric.
-      double[] f = Enumerable.Range(0, 4).Select(i => p.getVertex(i).getLaplacianEigenvalue(1)).ToArray();
+      double[] f = Enumerable.Range(0, 4).Select(i => p.getVertex(i).getLaplacianEigenvectorEntry(1)).ToArray();
       Assert.Equal(Math.Cos(Math.PI / 8) / r2, Math.Abs(f[0]), 9);
       Assert.Equal(Math.Cos(3 * Math.PI / 8) / r2, Math.Abs(f[1]), 9);
       Assert.True(f[0] * f[1] > 0);
       Assert.Equal(-f[0], f[3], 9);
       Assert.Equal(-f[1], f[2], 9);
-      Assert.Equal(0.5, Math.Abs(p.getVertex(2).getLaplacianEigenvalue(0)), 9);
+      Assert.Equal(0.5, Math.Abs(p.getVertex(2).getLaplacianEigenvectorEntry(0)), 9);
 
       ChemGraph c = Graph(5, "0-1 1-2 2-3 3-4 4-0");
       Near(new[] { -phi, -phi, phi - 1, phi - 1, 2 }, Eigens(c, EigenType.Adjacency));

@@ -302,8 +302,8 @@ public partial class ConnectedComponent
             Vertex curV = (Vertex) entry.Value;
             // Uses Laplacian values at indices 1 and 2, skipping index 0. Scaling below matches
             // the PCA view, including the divide by zero when all values are equal.
-            curV.XLap = curV.getLaplacianEigenvalue(1);
-            curV.YLap = curV.getLaplacianEigenvalue(2);
+            curV.XLap = curV.getLaplacianEigenvectorEntry(1);
+            curV.YLap = curV.getLaplacianEigenvectorEntry(2);
         }
 
         // Find minimum and maximum in each dimension
@@ -534,22 +534,22 @@ public partial class ConnectedComponent
 				switch (type)
 				{
 					case EigenType.Adjacency:
-						if (v.getAdjacencyEigenvalue(i) < min)
-							min = v.getAdjacencyEigenvalue(i);
-						if (v.getAdjacencyEigenvalue(i) > max)
-							max = v.getAdjacencyEigenvalue(i);
+						if (v.getAdjacencyEigenvectorEntry(i) < min)
+							min = v.getAdjacencyEigenvectorEntry(i);
+						if (v.getAdjacencyEigenvectorEntry(i) > max)
+							max = v.getAdjacencyEigenvectorEntry(i);
 						break;
 					case EigenType.Laplacian:
-						if (v.getLaplacianEigenvalue(i) < min)
-							min = v.getLaplacianEigenvalue(i);
-						if (v.getLaplacianEigenvalue(i) > max)
-							max = v.getLaplacianEigenvalue(i);
+						if (v.getLaplacianEigenvectorEntry(i) < min)
+							min = v.getLaplacianEigenvectorEntry(i);
+						if (v.getLaplacianEigenvectorEntry(i) > max)
+							max = v.getLaplacianEigenvectorEntry(i);
 						break;
 					case EigenType.NormalizedLaplacian:
-						if (v.getNormalizedLaplacianEigenvalue(i) < min)
-							min = v.getNormalizedLaplacianEigenvalue(i);
-						if (v.getNormalizedLaplacianEigenvalue(i) > max)
-							max = v.getNormalizedLaplacianEigenvalue(i);
+						if (v.getNormalizedLaplacianEigenvectorEntry(i) < min)
+							min = v.getNormalizedLaplacianEigenvectorEntry(i);
+						if (v.getNormalizedLaplacianEigenvectorEntry(i) > max)
+							max = v.getNormalizedLaplacianEigenvectorEntry(i);
 						break;
 				}
 			}
@@ -561,21 +561,21 @@ public partial class ConnectedComponent
 					case EigenType.Adjacency:
 						v.AdjacencyEigenInformation.x[i] = 0;
 						if ((max - min) > 0)
-                            v.AdjacencyEigenInformation.y[i] = 30 + ((max - v.getAdjacencyEigenvalue(i)) / (max - min)) * (height - 60) - 2;
+                            v.AdjacencyEigenInformation.y[i] = 30 + ((max - v.getAdjacencyEigenvectorEntry(i)) / (max - min)) * (height - 60) - 2;
 						else
                             v.AdjacencyEigenInformation.y[i] = 30 + (height - 60) * 0.5 - 2;
 						break;
 					case EigenType.Laplacian:
 						v.LaplacianEigenInformation.x[i] = 0;
 						if ((max - min) > 0)
-                            v.LaplacianEigenInformation.y[i] = 30 + ((max - v.getLaplacianEigenvalue(i)) / (max - min)) * (height - 60) - 2;
+                            v.LaplacianEigenInformation.y[i] = 30 + ((max - v.getLaplacianEigenvectorEntry(i)) / (max - min)) * (height - 60) - 2;
 						else
                             v.LaplacianEigenInformation.y[i] = 30 + (height - 60) * 0.5 - 2;
 						break;
 					case EigenType.NormalizedLaplacian:
 						v.NormalizedLaplacianEigenInformation.x[i] = 0;
 						if ((max - min) > 0)
-                            v.NormalizedLaplacianEigenInformation.y[i] = 30 + ((max - v.getNormalizedLaplacianEigenvalue(i)) / (max - min)) * (height - 60) - 2;
+                            v.NormalizedLaplacianEigenInformation.y[i] = 30 + ((max - v.getNormalizedLaplacianEigenvectorEntry(i)) / (max - min)) * (height - 60) - 2;
 						else
                             v.NormalizedLaplacianEigenInformation.y[i] = 30 + (height - 60) * 0.5 - 2;
 						break;
@@ -923,16 +923,16 @@ public partial class ConnectedComponent
 		switch(eigenType)
 		{
 			case EigenType.Adjacency:
-				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getAdjacencyEigenvalue(which);
-				eigen_smallest = ((Vertex)eigenvector[0]).getAdjacencyEigenvalue(which);
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getAdjacencyEigenvectorEntry(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getAdjacencyEigenvectorEntry(which);
 				break;
 			case EigenType.Laplacian:
-				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getLaplacianEigenvalue(which);
-				eigen_smallest = ((Vertex)eigenvector[0]).getLaplacianEigenvalue(which);
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getLaplacianEigenvectorEntry(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getLaplacianEigenvectorEntry(which);
 				break;
 			case EigenType.NormalizedLaplacian:
-				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getNormalizedLaplacianEigenvalue(which);
-				eigen_smallest = ((Vertex)eigenvector[0]).getNormalizedLaplacianEigenvalue(which);
+				eigen_largest = ((Vertex)eigenvector[eigenvector.Count-1]).getNormalizedLaplacianEigenvectorEntry(which);
+				eigen_smallest = ((Vertex)eigenvector[0]).getNormalizedLaplacianEigenvectorEntry(which);
 				break;
 		}
 		
@@ -1036,7 +1036,7 @@ public partial class ConnectedComponent
 			}
 		}
 		
-		// draw all nodes' eigenvalues
+		// draw all nodes' eigenvector entries
 		for(int i = 0; i < eigenvector.Count; ++i)
 		{
 			Vertex node = (Vertex)eigenvector[i];

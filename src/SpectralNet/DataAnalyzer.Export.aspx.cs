@@ -148,38 +148,38 @@ namespace SpectralNet
                             str.Append(v.MaxDist + "\t");
 
                         if (outNodeAdjEig.Checked)
-                            str.Append(v.getAdjacencyEigenvalue(0) + "\t");
+                            str.Append(v.getAdjacencyEigenvectorEntry(0) + "\t");
                         if (outNodeAdjEig.Checked)
-                            str.Append(v.getAdjacencyEigenvalue(1) + "\t");
+                            str.Append(v.getAdjacencyEigenvectorEntry(1) + "\t");
                         if (outNodeAdjEig.Checked)
-                            str.Append(v.getAdjacencyEigenvalue(2) + "\t");
+                            str.Append(v.getAdjacencyEigenvectorEntry(2) + "\t");
                         if (outNodeAdjEig.Checked)
-                            str.Append(v.getAdjacencyEigenvalue(3) + "\t");
+                            str.Append(v.getAdjacencyEigenvectorEntry(3) + "\t");
 
                         if (outNodeLapEig.Checked)
-                            str.Append(v.getLaplacianEigenvalue(0) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(0) + "\t");
                         if (outNodeLapEig.Checked)
-                            str.Append(v.getLaplacianEigenvalue(1) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(1) + "\t");
                         if (outNodeLapEig.Checked)
-                            str.Append(v.getLaplacianEigenvalue(2) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(2) + "\t");
                         if (outNodeLapEig.Checked)
-                            str.Append(v.getLaplacianEigenvalue(3) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(3) + "\t");
 
                         if (outNodeNormLapEig.Checked)
-                            str.Append(v.getNormalizedLaplacianEigenvalue(0) + "\t");
+                            str.Append(v.getNormalizedLaplacianEigenvectorEntry(0) + "\t");
                         if (outNodeNormLapEig.Checked)
-                            str.Append(v.getNormalizedLaplacianEigenvalue(1) + "\t");
+                            str.Append(v.getNormalizedLaplacianEigenvectorEntry(1) + "\t");
                         if (outNodeNormLapEig.Checked)
-                            str.Append(v.getNormalizedLaplacianEigenvalue(2) + "\t");
+                            str.Append(v.getNormalizedLaplacianEigenvectorEntry(2) + "\t");
                         if (outNodeNormLapEig.Checked)
-                            str.Append(v.getNormalizedLaplacianEigenvalue(3) + "\t");
+                            str.Append(v.getNormalizedLaplacianEigenvectorEntry(3) + "\t");
 
                         if (outNodeLLE.Checked)
-                            str.Append(v.getLaplacianEigenvalue(1) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(1) + "\t");
                         if (outNodeLLE.Checked)
-                            str.Append(v.getLaplacianEigenvalue(2) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(2) + "\t");
                         if (outNodeLLE.Checked)
-                            str.Append(v.getLaplacianEigenvalue(3) + "\t");
+                            str.Append(v.getLaplacianEigenvectorEntry(3) + "\t");
 
                         // Drops the trailing tab. The row always starts with the label and ID
                         // fields, so there is always one to remove.
@@ -245,7 +245,7 @@ namespace SpectralNet
                                 // GetByIndex order used by the header. The header and the rows
                                 // must walk the vertices in the same order, or the columns no
                                 // longer match their labels.
-                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getAdjacencyEigenvalue(i);
+                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getAdjacencyEigenvectorEntry(i);
                                 // Components within 1e-10 of zero are written as 0, so rounding
                                 // noise shows as 0 rather than a tiny value such as 3.2E-17.
                                 if (Math.Abs(val) < 1e-10)
@@ -306,7 +306,7 @@ namespace SpectralNet
                         {
                             for (int k = 0; k < N; k++)
                             {
-                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getLaplacianEigenvalue(i);
+                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getLaplacianEigenvectorEntry(i);
                                 if (Math.Abs(val) < 1e-10)
                                     val = 0;
                                 st.Append(val.ToString() + "\t");
@@ -365,7 +365,7 @@ namespace SpectralNet
                         {
                             for (int k = 0; k < comp.NumVertices; k++)
                             {
-                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getNormalizedLaplacianEigenvalue(i);
+                                double val = ((Vertex)comp.Vertices.GetByIndex(k)).getNormalizedLaplacianEigenvectorEntry(i);
                                 if (Math.Abs(val) < 1e-10)
                                     val = 0;
                                 st.Append(val.ToString() + "\t");

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using jmp = System.Drawing.Drawing2D;
 using System.Text;
 using System.IO;
 using System.Drawing.Imaging;
@@ -51,16 +50,16 @@ namespace SpectralNet
                 switch (_type)
                 {
                     case EigenType.Adjacency:
-                        xD = ((Vertex)x).getAdjacencyEigenvalue(_which);
-                        yD = ((Vertex)y).getAdjacencyEigenvalue(_which);
+                        xD = ((Vertex)x).getAdjacencyEigenvectorEntry(_which);
+                        yD = ((Vertex)y).getAdjacencyEigenvectorEntry(_which);
                         break;
                     case EigenType.Laplacian:
-                        xD = ((Vertex)x).getLaplacianEigenvalue(_which);
-                        yD = ((Vertex)y).getLaplacianEigenvalue(_which);
+                        xD = ((Vertex)x).getLaplacianEigenvectorEntry(_which);
+                        yD = ((Vertex)y).getLaplacianEigenvectorEntry(_which);
                         break;
                     case EigenType.NormalizedLaplacian:
-                        xD = ((Vertex)x).getNormalizedLaplacianEigenvalue(_which);
-                        yD = ((Vertex)y).getNormalizedLaplacianEigenvalue(_which);
+                        xD = ((Vertex)x).getNormalizedLaplacianEigenvectorEntry(_which);
+                        yD = ((Vertex)y).getNormalizedLaplacianEigenvectorEntry(_which);
                         break;
                 }
                 // Explicit comparison rather than subtracting, so the result is always -1, 0 or 1;
@@ -110,7 +109,7 @@ namespace SpectralNet
         private Brush orangeBrush = new SolidBrush(Color.Orange);
         private Brush pinkBrush = new SolidBrush(Color.Pink);
 		private Brush darkGreenBrush = new SolidBrush(Color.DarkGreen);
-		private Brush siennaBrush = new SolidBrush(Color.FromArgb(0,51,153));
+		private Brush blueBrush = new SolidBrush(Color.FromArgb(0,51,153));
        
         protected void Sort_Changed(object sender, EventArgs e)
         {
@@ -550,18 +549,18 @@ namespace SpectralNet
                 vDist.Text = "Dist(min,max,avg) = (" + truncateDecimal(current.MinDist.ToString(), 7) + "," + truncateDecimal(current.MaxDist.ToString(), 7) + "," + truncateDecimal(current.AvgDist.ToString(), 7) + ")";
                 // Only the four eigenvector entries 0 to 3 are shown per matrix, matching the four
                 // eigenvector plots of each type.
-                vAdjE0.Text = truncateDecimal(current.getAdjacencyEigenvalue(0).ToString(), 10);
-                vAdjE1.Text = truncateDecimal(current.getAdjacencyEigenvalue(1).ToString(), 10);
-                vAdjE2.Text = truncateDecimal(current.getAdjacencyEigenvalue(2).ToString(), 10);
-                vAdjE3.Text = truncateDecimal(current.getAdjacencyEigenvalue(3).ToString(), 10);
-                vLapE0.Text = truncateDecimal(current.getLaplacianEigenvalue(0).ToString(), 10);
-                vLapE1.Text = truncateDecimal(current.getLaplacianEigenvalue(1).ToString(), 10);
-                vLapE2.Text = truncateDecimal(current.getLaplacianEigenvalue(2).ToString(), 10);
-                vLapE3.Text = truncateDecimal(current.getLaplacianEigenvalue(3).ToString(), 10);
-                vNormLapE0.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(0).ToString(), 10);
-                vNormLapE1.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(1).ToString(), 10);
-                vNormLapE2.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(2).ToString(), 10);
-                vNormLapE3.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(3).ToString(), 10);
+                vAdjE0.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(0).ToString(), 10);
+                vAdjE1.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(1).ToString(), 10);
+                vAdjE2.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(2).ToString(), 10);
+                vAdjE3.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(3).ToString(), 10);
+                vLapE0.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(0).ToString(), 10);
+                vLapE1.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(1).ToString(), 10);
+                vLapE2.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(2).ToString(), 10);
+                vLapE3.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(3).ToString(), 10);
+                vNormLapE0.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(0).ToString(), 10);
+                vNormLapE1.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(1).ToString(), 10);
+                vNormLapE2.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(2).ToString(), 10);
+                vNormLapE3.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(3).ToString(), 10);
     
                 // displaying all eigenvalues
                 StringBuilder adjE = new StringBuilder();

@@ -66,16 +66,16 @@ namespace SpectralNet
       double xVal=0, yVal=0;
       switch(_type) {
         case EigenType.Adjacency:
-          xVal = ((Vertex)x).getAdjacencyEigenvalue(_which);
-          yVal = ((Vertex)y).getAdjacencyEigenvalue(_which);
+          xVal = ((Vertex)x).getAdjacencyEigenvectorEntry(_which);
+          yVal = ((Vertex)y).getAdjacencyEigenvectorEntry(_which);
           break;
         case EigenType.Laplacian:
-          xVal = ((Vertex)x).getLaplacianEigenvalue(_which);
-          yVal = ((Vertex)y).getLaplacianEigenvalue(_which);
+          xVal = ((Vertex)x).getLaplacianEigenvectorEntry(_which);
+          yVal = ((Vertex)y).getLaplacianEigenvectorEntry(_which);
           break;
         case EigenType.NormalizedLaplacian:
-          xVal = ((Vertex)x).getNormalizedLaplacianEigenvalue(_which);
-          yVal = ((Vertex)y).getNormalizedLaplacianEigenvalue(_which);
+          xVal = ((Vertex)x).getNormalizedLaplacianEigenvectorEntry(_which);
+          yVal = ((Vertex)y).getNormalizedLaplacianEigenvectorEntry(_which);
           break;
       }
       if (xVal < yVal) return -1;

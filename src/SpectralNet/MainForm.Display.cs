@@ -813,18 +813,18 @@ namespace SpectralNet
 
 				vCC.Text = "C(k): " + current.ClusterCoeff;
 				vDist.Text = "Dist(min,max,avg) = (" + truncateDecimal(current.MinDist.ToString(),7) + "," + truncateDecimal(current.MaxDist.ToString(),7) + "," + truncateDecimal(current.AvgDist.ToString(),7) + ")";
-				vAdjE0.Text = truncateDecimal(current.getAdjacencyEigenvalue(0).ToString(),10);
-				vAdjE1.Text = truncateDecimal(current.getAdjacencyEigenvalue(1).ToString(),10);
-				vAdjE2.Text = truncateDecimal(current.getAdjacencyEigenvalue(2).ToString(),10);
-				vAdjE3.Text = truncateDecimal(current.getAdjacencyEigenvalue(3).ToString(),10);
-				vLapE0.Text = truncateDecimal(current.getLaplacianEigenvalue(0).ToString(),10);
-				vLapE1.Text = truncateDecimal(current.getLaplacianEigenvalue(1).ToString(),10);
-				vLapE2.Text = truncateDecimal(current.getLaplacianEigenvalue(2).ToString(),10);
-				vLapE3.Text = truncateDecimal(current.getLaplacianEigenvalue(3).ToString(),10);
-				vNormLapE0.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(0).ToString(),10);
-				vNormLapE1.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(1).ToString(),10);
-				vNormLapE2.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(2).ToString(),10);
-				vNormLapE3.Text = truncateDecimal(current.getNormalizedLaplacianEigenvalue(3).ToString(),10);
+				vAdjE0.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(0).ToString(),10);
+				vAdjE1.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(1).ToString(),10);
+				vAdjE2.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(2).ToString(),10);
+				vAdjE3.Text = truncateDecimal(current.getAdjacencyEigenvectorEntry(3).ToString(),10);
+				vLapE0.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(0).ToString(),10);
+				vLapE1.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(1).ToString(),10);
+				vLapE2.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(2).ToString(),10);
+				vLapE3.Text = truncateDecimal(current.getLaplacianEigenvectorEntry(3).ToString(),10);
+				vNormLapE0.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(0).ToString(),10);
+				vNormLapE1.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(1).ToString(),10);
+				vNormLapE2.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(2).ToString(),10);
+				vNormLapE3.Text = truncateDecimal(current.getNormalizedLaplacianEigenvectorEntry(3).ToString(),10);
 			}
 			else
 			{

@@ -500,7 +500,7 @@ namespace SpectralNet
 				if(outAdjEigenvector.Checked) {
 
 					for(int j = 0; j < numVertices; j++) {
-						double val = ((Vertex)cc.Vertices.GetByIndex(j)).getAdjacencyEigenvalue(i);
+						double val = ((Vertex)cc.Vertices.GetByIndex(j)).getAdjacencyEigenvectorEntry(i);
 						// Components smaller than 1e-10 in magnitude are written as 0. This avoids
 						// printing numerical noise such as 1e-17 in exponent form.
 						if(Math.Abs(val) < 0.0000000001) {
@@ -579,7 +579,7 @@ namespace SpectralNet
 				if(outLapEigenvector.Checked) {
 
 					for(int j = 0; j < numVertices; j++) {
-						double val = ((Vertex)cc.Vertices.GetByIndex(j)).getLaplacianEigenvalue(i);
+						double val = ((Vertex)cc.Vertices.GetByIndex(j)).getLaplacianEigenvectorEntry(i);
 						// Tiny components are cleared to 0 here too, with the same 1e-10 cutoff.
 						if(Math.Abs(val) < 0.0000000001) {
 							val = 0;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using SD=System.Drawing;
 using System.IO;
 using System.Text;
 
@@ -71,7 +70,7 @@ namespace SpectralNet {
           for (int j=0; j<cc.NumVertices; j++) {
             // Column i of the eigenvector matrix holds the eigenvector for eigenvalue i, so row i
             // lists that eigenvector across all vertices.
-            double vectorValue = ((Vertex)cc.Vertices.GetByIndex(j)).getNormalizedLaplacianEigenvalue(i);
+            double vectorValue = ((Vertex)cc.Vertices.GetByIndex(j)).getNormalizedLaplacianEigenvectorEntry(i);
             // Values below 1e-10 in magnitude are written as 0 to suppress numerical noise.
             if (Math.Abs(vectorValue) < 1e-10) vectorValue = 0;
             lineBuf.Append(vectorValue.ToString() + "\t");
@@ -182,40 +181,40 @@ namespace SpectralNet {
           lineBuf.Append(vertex.MaxDist).Append("\t");
         }
         if (outNodeAdjEig.Checked) {
-          lineBuf.Append(vertex.getAdjacencyEigenvalue(0)).Append("\t");
+          lineBuf.Append(vertex.getAdjacencyEigenvectorEntry(0)).Append("\t");
         }
         if (outNodeAdjEig.Checked) {
-          lineBuf.Append(vertex.getAdjacencyEigenvalue(1)).Append("\t");
+          lineBuf.Append(vertex.getAdjacencyEigenvectorEntry(1)).Append("\t");
         }
         if (outNodeAdjEig.Checked) {
-          lineBuf.Append(vertex.getAdjacencyEigenvalue(2)).Append("\t");
+          lineBuf.Append(vertex.getAdjacencyEigenvectorEntry(2)).Append("\t");
         }
         if (outNodeAdjEig.Checked) {
-          lineBuf.Append(vertex.getAdjacencyEigenvalue(3)).Append("\t");
+          lineBuf.Append(vertex.getAdjacencyEigenvectorEntry(3)).Append("\t");
         }
         if (outNodeLapEig.Checked) {
-          lineBuf.Append(vertex.getLaplacianEigenvalue(0)).Append("\t");
+          lineBuf.Append(vertex.getLaplacianEigenvectorEntry(0)).Append("\t");
         }
         if (outNodeLapEig.Checked) {
-          lineBuf.Append(vertex.getLaplacianEigenvalue(1)).Append("\t");
+          lineBuf.Append(vertex.getLaplacianEigenvectorEntry(1)).Append("\t");
         }
         if (outNodeLapEig.Checked) {
-          lineBuf.Append(vertex.getLaplacianEigenvalue(2)).Append("\t");
+          lineBuf.Append(vertex.getLaplacianEigenvectorEntry(2)).Append("\t");
         }
         if (outNodeLapEig.Checked) {
-          lineBuf.Append(vertex.getLaplacianEigenvalue(3)).Append("\t");
+          lineBuf.Append(vertex.getLaplacianEigenvectorEntry(3)).Append("\t");
         }
         if (outNodeNormLapEig.Checked) {
-          lineBuf.Append(vertex.getNormalizedLaplacianEigenvalue(0)).Append("\t");
+          lineBuf.Append(vertex.getNormalizedLaplacianEigenvectorEntry(0)).Append("\t");
         }
         if (outNodeNormLapEig.Checked) {
-          lineBuf.Append(vertex.getNormalizedLaplacianEigenvalue(1)).Append("\t");
+          lineBuf.Append(vertex.getNormalizedLaplacianEigenvectorEntry(1)).Append("\t");
         }
         if (outNodeNormLapEig.Checked) {
-          lineBuf.Append(vertex.getNormalizedLaplacianEigenvalue(2)).Append("\t");
+          lineBuf.Append(vertex.getNormalizedLaplacianEigenvectorEntry(2)).Append("\t");
         }
         if (outNodeNormLapEig.Checked) {
-          lineBuf.Append(vertex.getNormalizedLaplacianEigenvalue(3)).Append("\t");
+          lineBuf.Append(vertex.getNormalizedLaplacianEigenvectorEntry(3)).Append("\t");
         }
         lineBuf.Remove(lineBuf.Length-1,1);   // remove trailing tab character
         textFile.WriteLine(lineBuf.ToString());

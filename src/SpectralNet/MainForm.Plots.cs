@@ -161,9 +161,9 @@ namespace SpectralNet
 					{
 						Vertex v = (Vertex)de.Value;
 
-						v.XVRML = v.getLaplacianEigenvalue(1);
-						v.YVRML = v.getLaplacianEigenvalue(2);
-						v.ZVRML = v.getLaplacianEigenvalue(3);
+						v.XVRML = v.getLaplacianEigenvectorEntry(1);
+						v.YVRML = v.getLaplacianEigenvectorEntry(2);
+						v.ZVRML = v.getLaplacianEigenvectorEntry(3);
 					}
 				}
 				else if (graph.DisplayType == displayType.PCA)

@@ -41,11 +41,7 @@ namespace SpectralNet
         Brush orangeBrush = new SolidBrush (Color.Orange);
         Brush pinkBrush = new SolidBrush (Color.Pink);
         Brush darkGreenBrush = new SolidBrush (Color.DarkGreen);
-        /// <summary>
-        /// Despite its name this brush paints a dark blue (0, 51, 153); go by the colour, not the
-        /// name, when choosing it.
-        /// </summary>
-        Brush siennaBrush = new SolidBrush (Color.FromArgb (0, 51, 153));
+        Brush blueBrush = new SolidBrush (Color.FromArgb (0, 51, 153));
         #endregion
 
         #region Windows Form Designer
@@ -421,7 +417,7 @@ namespace SpectralNet
                 if ( components != null )
                     components.Dispose();
                 foreach (IDisposable tool in new IDisposable[] { whitePen, grayPen, blackPen, bigBlackPen, dgPen, pinkPen, orangePen, redPen,
-                    whiteBrush, grayBrush, redBrush, greenBrush, blackBrush, orangeBrush, pinkBrush, darkGreenBrush, siennaBrush })
+                    whiteBrush, grayBrush, redBrush, greenBrush, blackBrush, orangeBrush, pinkBrush, darkGreenBrush, blueBrush })
                     tool.Dispose();
             }
             // The base call must run on both paths so the window handle and the base Form

@@ -43,15 +43,14 @@ namespace SpectralNet {
     // ConnectedComponent has not been assigned yet.
     return _connComp.Graph.pcaScores[_id,which];
   }
-  public double getAdjacencyEigenvalue(int which) {
-    // Returns the entry of eigenvector column 'which' at this vertex's row, not an eigenvalue,
-    // despite the name.
+  public double getAdjacencyEigenvectorEntry(int which) {
+    // Returns the entry of eigenvector column 'which' at this vertex's row.
     return _connComp.adjEigenvectors[_connComp.Vertices.IndexOfKey(_id),which];
   }
-  public double getLaplacianEigenvalue(int which) { 
+  public double getLaplacianEigenvectorEntry(int which) { 
     return _connComp.lapEigenvectors[_connComp.Vertices.IndexOfKey(_id),which];
   }
-  public double getNormalizedLaplacianEigenvalue(int which) {
+  public double getNormalizedLaplacianEigenvectorEntry(int which) {
     return _connComp.normLapEigenvectors[_connComp.Vertices.IndexOfKey(_id),which];
   }
   /* create a NodeDoubleVector from eigenvectors from 3,2,1 of laplacian */
@@ -61,7 +60,7 @@ namespace SpectralNet {
     NodeDoubleVector node = new NodeDoubleVector(4);
     for (int i=1; i<4; i++) {
       // Requires at least 3 vertices in the component, or the column index goes negative.
-      node.Values[i] = getLaplacianEigenvalue(ConnectedComponent.Vertices.Count-i);
+      node.Values[i] = getLaplacianEigenvectorEntry(ConnectedComponent.Vertices.Count-i);
     }
     return node;
   }
