@@ -588,10 +588,10 @@ public partial class ConnectedComponent
 	{
 		int width = Graph.smallDisplayWidth;
 		int height = Graph.smallDisplayHeight;
-		// Fixed 0 and 1 here, so min − max is −1 and y = 28 + 220·cc. Example: cc 0.5 gives y =
-		// 138.
-		double max = 0;//CC min clustering coefficient, but unlike other coefficients, set to 0
-		double min = 1;//CC max clustering coefficient, but unlike other coefficients set to 1
+		// Fixed 0 and 1 here, so max − min is 1 and y = 28 + 220·(1 − cc). Example: cc 0.5 gives
+		// y = 138.
+		double min = 0;//CC min clustering coefficient, but unlike other coefficients, set to 0
+		double max = 1;//CC max clustering coefficient, but unlike other coefficients set to 1
 		foreach (DictionaryEntry entry in _vertices)
 		{
 			Vertex v = (Vertex)entry.Value;
@@ -606,13 +606,13 @@ public partial class ConnectedComponent
 				{
 					v.xCC = 30 + (1*(1 - ((double)(MaxDegree - v.Degree) / (double)(MaxDegree - MinDegree))) * (width - 60));
 				}
-				if (min == max)
+				if (max == min)
 				{
 					v.yCC = 30 + 0.5 * (height - 60) - 2;
 				}
 				else
 				{
-					v.yCC = 30 + ((double)(min - v.ClusterCoeff) / (double)(min - max)) * (height - 60) - 2;
+					v.yCC = 30 + ((max - v.ClusterCoeff) / (max - min)) * (height - 60) - 2;
 				}
 			}
 		}
@@ -1013,14 +1013,14 @@ public partial class ConnectedComponent
 			}
 			else
 			{
-				// maxVal is taken from the first sorted node and minVal from the last. For
-				// example, with first degree 1 and last degree 5, a degree-1 node gives
-				// (5-1)/(5-1)=1, so x=32, and a degree-5 node gives x=32+(width-60). The first
-				// node lands at the left edge and the last at the right.
-				double maxVal = ((Vertex)eigenvector[0]).Degree;
-				double minVal = ((Vertex)eigenvector[eigenvector.Count-1]).Degree;
+				// minVal is taken from the first sorted node and maxVal from the last, as the
+				// nodes are sorted by ascending degree. For example, with first degree 1 and last
+				// degree 5, a degree-1 node gives (5-1)/(5-1)=1, so x=32, and a degree-5 node gives
+				// x=32+(width-60). The first node lands at the left edge and the last at the right.
+				double minVal = ((Vertex)eigenvector[0]).Degree;
+				double maxVal = ((Vertex)eigenvector[eigenvector.Count-1]).Degree;
 				// When all degrees are equal the map would be 0/0, and the nodes are centred instead.
-				double x = minVal == maxVal ? 30 + 0.5*(width-60) : 32 + (1-(( (double)(minVal-node.Degree)) / (((double)(minVal-maxVal)))))*(width-60);
+				double x = maxVal == minVal ? 30 + 0.5*(width-60) : 32 + (1-((maxVal-node.Degree) / (maxVal-minVal)))*(width-60);
 				switch(eigenType)
 				{
 					case EigenType.Adjacency:
