@@ -505,7 +505,7 @@ namespace SpectralNet.Tests
         Assert.Equal("DE", w.Get(() => w.C<Label>("vName").Text));
 
         w.Click("btnCollapsePanel");
-        w.Click("button1");
+        w.Click("btnCancelCollapse");
         Assert.True(w.Get(() => w.C<Panel>("pnlMain").Visible));
       }
     }
@@ -576,7 +576,7 @@ namespace SpectralNet.Tests
             Assert.Equal(i == j ? deg[i] : -Adj[i, j], double.Parse(l[i + 1][j + 1]));
             Assert.Equal(i == j ? 1 : Adj[i, j] == 0 ? 0 : -1 / Math.Sqrt(deg[i] * deg[j]), double.Parse(n[i + 1][j + 1]), 12);
           }
-        w.Click("button3");
+        w.Click("btnExportDone");
         Assert.True(w.Get(() => w.C<Panel>("pnlMain").Visible));
       }
     }
@@ -633,7 +633,7 @@ namespace SpectralNet.Tests
       {
         Select(w, "A");
         w.Set("rbDisplayLaplacian", "Checked", true);
-        w.Click("button2");
+        w.Click("btnReturnToStart");
         Assert.Equal("Are you sure you want to return to the first screen?", w.Messages.Last());
         Assert.Null(w.Graph);
         Assert.True(w.Get(() => w.C<Panel>("pnlStepOne").Visible));

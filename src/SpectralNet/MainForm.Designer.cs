@@ -109,7 +109,7 @@ namespace SpectralNet
 			this.cbDoClusterCoefficient = new System.Windows.Forms.CheckBox();
 			this.chemchem = new System.Windows.Forms.CheckBox();
 			this.pnlMain = new System.Windows.Forms.Panel();
-			this.button2 = new System.Windows.Forms.Button();
+			this.btnReturnToStart = new System.Windows.Forms.Button();
 			this.pnlComponent = new System.Windows.Forms.Panel();
 			this.adjacencyEigenvalues = new System.Windows.Forms.PictureBox();
 			this.label43 = new System.Windows.Forms.Label();
@@ -271,13 +271,13 @@ namespace SpectralNet
 			this.label78 = new System.Windows.Forms.Label();
 			this.collapseLB = new System.Windows.Forms.ListBox();
 			this.label79 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnCancelCollapse = new System.Windows.Forms.Button();
 			this.saveFileVRML = new System.Windows.Forms.SaveFileDialog();
 			this.pnlExport = new System.Windows.Forms.Panel();
 			this.outAdjEigenvalue = new System.Windows.Forms.CheckBox();
 			this.label81 = new System.Windows.Forms.Label();
 			this.btnExportAdjacency = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
+			this.btnExportDone = new System.Windows.Forms.Button();
 			this.label80 = new System.Windows.Forms.Label();
 			this.btnExportLaplacian = new System.Windows.Forms.Button();
 			this.btnExportNormLaplacian = new System.Windows.Forms.Button();
@@ -1229,7 +1229,7 @@ namespace SpectralNet
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.pnlMain.AutoScroll = true;
-			this.pnlMain.Controls.Add(this.button2);
+			this.pnlMain.Controls.Add(this.btnReturnToStart);
 			this.pnlMain.Controls.Add(this.pnlComponent);
 			this.pnlMain.Controls.Add(this.pnlOps);
 			this.pnlMain.Controls.Add(this.rbDisplayMain);
@@ -1247,14 +1247,14 @@ namespace SpectralNet
 			this.pnlMain.TabIndex = 3;
 			this.pnlMain.Visible = false;
 			// 
-			// button2
+			// btnReturnToStart
 			// 
-			this.button2.Location = new System.Drawing.Point(880, 624);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(88, 23);
-			this.button2.TabIndex = 9;
-			this.button2.Text = "Return to start";
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.btnReturnToStart.Location = new System.Drawing.Point(880, 624);
+			this.btnReturnToStart.Name = "btnReturnToStart";
+			this.btnReturnToStart.Size = new System.Drawing.Size(88, 23);
+			this.btnReturnToStart.TabIndex = 9;
+			this.btnReturnToStart.Text = "Return to start";
+			this.btnReturnToStart.Click += new System.EventHandler(this.btnReturnToStart_Click);
 			// 
 			// pnlComponent
 			// 
@@ -2848,7 +2848,7 @@ namespace SpectralNet
 			this.pnlCollapseNodes.Controls.Add(this.label78);
 			this.pnlCollapseNodes.Controls.Add(this.collapseLB);
 			this.pnlCollapseNodes.Controls.Add(this.label79);
-			this.pnlCollapseNodes.Controls.Add(this.button1);
+			this.pnlCollapseNodes.Controls.Add(this.btnCancelCollapse);
 			this.pnlCollapseNodes.Location = new System.Drawing.Point(0, 0);
 			this.pnlCollapseNodes.Name = "pnlCollapseNodes";
 			this.pnlCollapseNodes.Size = new System.Drawing.Size(992, 664);
@@ -2899,22 +2899,22 @@ namespace SpectralNet
 			this.label79.TabIndex = 1;
 			this.label79.Text = "New node\'s label:";
 			// 
-			// button1
+			// btnCancelCollapse
 			// 
-			this.button1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.button1.Location = new System.Drawing.Point(184, 456);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(136, 23);
-			this.button1.TabIndex = 3;
-			this.button1.Text = "Cancel";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnCancelCollapse.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.btnCancelCollapse.Location = new System.Drawing.Point(184, 456);
+			this.btnCancelCollapse.Name = "btnCancelCollapse";
+			this.btnCancelCollapse.Size = new System.Drawing.Size(136, 23);
+			this.btnCancelCollapse.TabIndex = 3;
+			this.btnCancelCollapse.Text = "Cancel";
+			this.btnCancelCollapse.Click += new System.EventHandler(this.btnCancelCollapse_Click);
 			// 
 			// pnlExport
 			// 
 			this.pnlExport.Controls.Add(this.outAdjEigenvalue);
 			this.pnlExport.Controls.Add(this.label81);
 			this.pnlExport.Controls.Add(this.btnExportAdjacency);
-			this.pnlExport.Controls.Add(this.button3);
+			this.pnlExport.Controls.Add(this.btnExportDone);
 			this.pnlExport.Controls.Add(this.label80);
 			this.pnlExport.Controls.Add(this.btnExportLaplacian);
 			this.pnlExport.Controls.Add(this.btnExportNormLaplacian);
@@ -2977,14 +2977,14 @@ namespace SpectralNet
 			this.btnExportAdjacency.Text = "Adjacency matrix";
 			this.btnExportAdjacency.Click += new System.EventHandler(this.btnExportAdjacency_Click);
 			// 
-			// button3
+			// btnExportDone
 			// 
-			this.button3.Location = new System.Drawing.Point(368, 16);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(128, 23);
-			this.button3.TabIndex = 1;
-			this.button3.Text = "Done";
-			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.btnExportDone.Location = new System.Drawing.Point(368, 16);
+			this.btnExportDone.Name = "btnExportDone";
+			this.btnExportDone.Size = new System.Drawing.Size(128, 23);
+			this.btnExportDone.TabIndex = 1;
+			this.btnExportDone.Text = "Done";
+			this.btnExportDone.Click += new System.EventHandler(this.btnExportDone_Click);
 			// 
 			// label80
 			// 

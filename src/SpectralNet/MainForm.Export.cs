@@ -238,7 +238,7 @@ namespace SpectralNet
 
 		}
 
-		private void button3_Click(object sender, System.EventArgs e) {
+		private void btnExportDone_Click(object sender, System.EventArgs e) {
 
 			pnlExport.Visible = false;
 			pnlMain.Visible = true;

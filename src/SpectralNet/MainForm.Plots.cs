@@ -13,13 +13,13 @@ namespace SpectralNet
 
 		// COLLAPSE PANEL // 
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnCancelCollapse_Click(object sender, System.EventArgs e)
 		{
 			pnlCollapseNodes.Visible = false;
 			pnlMain.Visible = true;
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btnReturnToStart_Click(object sender, System.EventArgs e)
 		{
 			if (MessageBox.Show("Are you sure you want to return to the first screen?", "Confirm", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				resetUI();

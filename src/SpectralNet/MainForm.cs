@@ -295,12 +295,12 @@ namespace SpectralNet
         private System.Windows.Forms.Label label79;
         private System.Windows.Forms.TextBox tbCollapseLabel;
         private System.Windows.Forms.Button btnCollapse;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCancelCollapse;
         private System.Windows.Forms.ListBox collapseLB;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnReturnToStart;
         private System.Windows.Forms.SaveFileDialog saveFileVRML;
         private System.Windows.Forms.Label label80;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnExportDone;
         private System.Windows.Forms.Panel pnlExport;
         private System.Windows.Forms.Button btnExportAdjacency;
         private System.Windows.Forms.Button btnExportLaplacian;
