@@ -176,9 +176,9 @@ namespace CenterSpace.NMath.Stats
     /// swap int
     internal static void Swap(ref int i1, ref int i2) 
     {
-      int tLength = i2;
+      int ti = i2;
       i2 = i1;
-      i1 = tLength;
+      i1 = ti;
     }
 
     /// swap double
@@ -298,23 +298,23 @@ namespace CenterSpace.NMath.Stats
       } 
       else 
       {
-        if (factList.Count > x) 
+        if (logFactorials.Count > x) 
         {
-          return (double) factList[x];
+          return logFactorials[x];
         } 
         else 
         {
-          if (factList.Count == 0) 
+          if (logFactorials.Count == 0) 
           {
-            factList.Add(0.0);
+            logFactorials.Add(0.0);
           }
           
           // Grows the cache as needed: entry i holds ln(i!) = entry i-1 + ln i, with entry 0 = 0.
-          for (int i = factList.Count; i <= x ; i++)
+          for (int i = logFactorials.Count; i <= x ; i++)
           {
-            factList.Add((double) factList[i - 1] + Math.Log((double)i));
+            logFactorials.Add(logFactorials[i - 1] + Math.Log((double)i));
           }
-          return (double) factList[x];
+          return logFactorials[x];
         }
       }
     }
@@ -940,7 +940,7 @@ namespace CenterSpace.NMath.Stats
        -86.50532032941678, 24.01409824083091, -1.231739572450155, 
        0.1208650973866179E-2, -0.5395239384953E-5};
 
-    private static DoubleList factList = new DoubleList();
+    private static DoubleList logFactorials = new DoubleList();
     internal static readonly double Log2 = Math.Log(2.0);
   }
 }

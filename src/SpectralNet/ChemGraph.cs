@@ -535,7 +535,6 @@ public partial class ChemGraph
         double graphScaleY = 1;
 
         // First two principal-component scores become raw X and Y before centring and scaling.
-        int numFiles = Vertices.Count;
         int dwidth = this.mainDisplayWidth;
         int dheight = this.mainDisplayHeight;
 

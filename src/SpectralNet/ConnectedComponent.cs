@@ -293,7 +293,6 @@ public partial class ConnectedComponent
         double graphScaleX = 1;
         double graphScaleY = 1;
 
-        int numFiles = Vertices.Count;
         int dwidth = this.Graph.mainDisplayWidth;
         int dheight = this.Graph.mainDisplayHeight;
 
@@ -653,7 +652,7 @@ public partial class ConnectedComponent
     {
         neededAbs = false;
 			
-        double chemical;
+        double density;
         double delta;
         double x;
         double eigen;
@@ -665,7 +664,7 @@ public partial class ConnectedComponent
         else
             eigen = this.normLapEigens[eigenvalueIndex];
 
-        chemical = 0;
+        density = 0;
         int err = 0;
         delta = 0;
         x = 0;
@@ -674,8 +673,8 @@ public partial class ConnectedComponent
             if (which == EigenType.Adjacency)
             {
                 x = eigen - this.adjEigens[j];
-                // Each eigenvalue adds its delta weight divided by n, so chemical is an averaged
-                // density at this eigenvalue. Adjacency uses a wider tolerance than the two
+                // Each eigenvalue adds its delta weight divided by n, so density is the average
+                // of the deltas at this eigenvalue. Adjacency uses a wider tolerance than the two
                 // Laplacians.
                 DiracDeltaFortranConverted.fermid(-2, x, .0000001, ref delta, ref err);
             }
@@ -693,20 +692,20 @@ public partial class ConnectedComponent
                 throw new Exception("Error: err = " + err.ToString());
 
             if (Math.Abs(delta) > .0000000001)
-                chemical += (1.0 / (double)this.NumVertices) * delta;
+                density += (1.0 / this.NumVertices) * delta;
         }
 
-        // When chemical is outside 0 to 1 the product goes negative. The absolute value keeps Sqrt
+        // When density is outside 0 to 1 the product goes negative. The absolute value keeps Sqrt
         // from giving NaN, and neededAbs reports it to the caller.
-        if (this.NumVertices * chemical * (1 - chemical) < 0)
+        if (this.NumVertices * density * (1 - density) < 0)
         {
             neededAbs = true;
         }
 
 		// Use absolute value or error
-        double root = Math.Sqrt(Math.Abs(this.NumVertices * chemical * (1 - chemical)));
+        double root = Math.Sqrt(Math.Abs(this.NumVertices * density * (1 - density)));
         xVal = eigen / root;
-        yVal = chemical * root;
+        yVal = density * root;
 	}
 	
     /// <summary>

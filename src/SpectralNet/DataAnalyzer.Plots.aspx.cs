@@ -87,10 +87,9 @@ namespace SpectralNet
 			}
 			
 			// draw the selected vertex
-			double ccNaN = vertex.ClusterCoeff;
 			// The selected vertex is drawn last in red so it is not covered by a gray circle drawn
 			// at the same place.
-			if(double.IsNaN(ccNaN) == false)
+			if(double.IsNaN(vertex.ClusterCoeff) == false)
 			{
 				g.DrawEllipse(redPen, (int)(vertex.xCC), (int)(vertex.yCC), 4, 4);
 			}
@@ -163,28 +162,28 @@ namespace SpectralNet
 			Graphics g = Graphics.FromImage(pic);
 			
 			// create an ArrayList of the IVP values and sort it
-			ArrayList eigens = new ArrayList(cc.NumVertices);
+			ArrayList ivps = new ArrayList(cc.NumVertices);
 			for(int i = 0; i < cc.NumVertices; ++i)
 			{
 				switch(eigenType)
 				{
 					case EigenType.Adjacency:
-						eigens.Add(cc.adjIVP[i]);
+						ivps.Add(cc.adjIVP[i]);
 						break;
 					case EigenType.Laplacian:
-						eigens.Add(cc.lapIVP[i]);
+						ivps.Add(cc.lapIVP[i]);
 						break;
 					case EigenType.NormalizedLaplacian:
-						eigens.Add(cc.normLapIVP[i]);
+						ivps.Add(cc.normLapIVP[i]);
 						break;
 				}
 			}
 			// The IVP list is sorted only to find its minimum and maximum. Points are plotted from
 			// the unsorted per-index arrays below.
-			eigens.Sort();
+			ivps.Sort();
 			
-			double minEigen = (double)eigens[0];
-			double maxEigen = (double)eigens[eigens.Count-1];
+			double minIVP = (double)ivps[0];
+			double maxIVP = (double)ivps[ivps.Count-1];
 			
 			double ccMinEigen = 0;
 			double ccMaxEigen = 0;
@@ -219,8 +218,8 @@ namespace SpectralNet
 			g.DrawString("Eigenvalue", new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), blackBrush, (width/2) - 30, height-27);
 			g.DrawString(ccMinEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 20, height-27);
 			g.DrawString(ccMaxEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, width-49, height-27);
-			g.DrawString(minEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, height-50);
-			g.DrawString(maxEigen.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, 17);
+			g.DrawString(minIVP.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, height-50);
+			g.DrawString(maxIVP.ToString(), new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular), blackBrush, 7, 17);
 			
 			// draw an IVP map of the component
 			for(int i = 0; i < cc.NumVertices; ++i)
@@ -250,7 +249,7 @@ namespace SpectralNet
 							break;
 					}
 				}
-				if(minEigen == maxEigen)
+				if(minIVP == maxIVP)
 				{
 					y = 30 + 0.5*(height-60) - 2;
 				}
@@ -262,13 +261,13 @@ namespace SpectralNet
 							// Pixel y grows downward, so the largest IVP value is drawn at the
 							// top. For example, with height=260, the largest value is drawn at
 							// y=28 and the smallest at y=228.
-							y = 28 + (( (double)maxEigen-(double)cc.adjIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
+							y = 28 + (( maxIVP-cc.adjIVP[i]) / (maxIVP-minIVP))*(height-60);
 							break;
 						case EigenType.Laplacian:
-							y = 28 + (( (double)maxEigen-(double)cc.lapIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
+							y = 28 + (( maxIVP-cc.lapIVP[i]) / (maxIVP-minIVP))*(height-60);
 							break;
 						case EigenType.NormalizedLaplacian:
-							y = 28 + (( (double)maxEigen-(double)cc.normLapIVP[i]) / ((double)maxEigen-(double)minEigen))*(height-60);
+							y = 28 + (( maxIVP-cc.normLapIVP[i]) / (maxIVP-minIVP))*(height-60);
 							break;
 					}
 				}

@@ -147,10 +147,10 @@ namespace SpectralNet
 			NodeDoubleVector[] nodes = null;
 			if (rawCorrelate.Checked || rbEigenmap.Checked) 
 			{
-				double maxVal = double.Parse(tbRelevanceThresholdRawData.Text.ToString());
+				double relevanceThreshold = double.Parse(tbRelevanceThresholdRawData.Text.ToString());
 				if (this.rbEigenmap.Checked) 
 				{
-					maxVal = (double) 0;
+					relevanceThreshold = 0;
 					//if in Eigenmaps mode, zero the relevance threshold as not relevant
 				}
 
@@ -326,7 +326,7 @@ namespace SpectralNet
 								graphDistance = distancevariable;
 							}
 							
-							if (graphDistance > maxVal || rbEigenmap.Checked) 
+							if (graphDistance > relevanceThreshold || rbEigenmap.Checked) 
 							{
 								nb.sortValue = graphDistance;
 								edgeList.Add(nb);

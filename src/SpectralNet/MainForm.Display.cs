@@ -684,7 +684,7 @@ namespace SpectralNet
 		#endregion
 
 		#region Utility (legacy?) methods
-		private void throwSeriousError(string message)
+		private void showSeriousError(string message)
 		{
 			System.Windows.Forms.MessageBox.Show(message);
 		}

@@ -274,10 +274,10 @@ namespace SpectralNet
 				}
 			}catch (Exception ex){
 				if(throwingInput){
-					throwSeriousError("Error processing input file.  Make sure the file you uploaded is in the correct format.\n\nError message: "+ex.Message);
+					showSeriousError("Error processing input file.  Make sure the file you uploaded is in the correct format.\n\nError message: "+ex.Message);
 					return null;
 				}else{
-					throwSeriousError("Serious error generating graph.\n\nError message: "+ex.Message);
+					showSeriousError("Serious error generating graph.\n\nError message: "+ex.Message);
 					return null;
 				}
 			}
@@ -676,11 +676,11 @@ namespace SpectralNet
 							// This loop repeats until one neighbour is removed, each neighbour
 							// being chosen with chance one over the degree per pass.
 							while(!replacedNode){
-								foreach(Vertex edge in preferredNode.ConnectedTo){
+								foreach(Vertex neighbor in preferredNode.ConnectedTo){
 									probability = 1.0 / preferredNode.ConnectedTo.Count;
 									probabilityAdd = randomGenerator.NextDouble();
 									if (probabilityAdd <= probability) {
-										chChemicalNetwork.removeEdge(preferredNode, edge);
+										chChemicalNetwork.removeEdge(preferredNode, neighbor);
 										K = K - 2;
 										replacedNode = true;
 										break;
@@ -722,13 +722,13 @@ namespace SpectralNet
 		#endregion
 
 		protected ChemGraph generateGraphFromPajekFile(string filename) {
-			StreamReader outputFile = new StreamReader(filename);
+			StreamReader pajekFile = new StreamReader(filename);
 			string[] genericSplit = null;
 			char[] spaceSplit = new char[1] { ' ' };
 			
-			string vertexLine = outputFile.ReadLine().ToString();
+			string vertexLine = pajekFile.ReadLine().ToString();
 			while (vertexLine.Trim() == "")	{
-				vertexLine = outputFile.ReadLine().ToString();
+				vertexLine = pajekFile.ReadLine().ToString();
 			}
 			genericSplit = vertexLine.Split(spaceSplit);
 			ChemGraph chChemicalNetwork = null;
@@ -744,18 +744,18 @@ namespace SpectralNet
 						break;
 					}
 				}catch(FormatException fe) {
-					this.throwSeriousError(fe.Message);
+					this.showSeriousError(fe.Message);
 				}
 			}	
 			if (chChemicalNetwork == null) {
 				throw new Exception("Parse error: Couldn't find the number of vertices to parse.");
 			}
-			vertexLine = outputFile.ReadLine().ToString();
+			vertexLine = pajekFile.ReadLine().ToString();
 			// Every line up to the one naming edges is a vertex line: the first token is the id
 			// and the rest, with quotes removed, form the name.
-			for (; vertexLine.IndexOf("Edges") < 0; vertexLine = outputFile.ReadLine().ToString()) {
+			for (; vertexLine.IndexOf("Edges") < 0; vertexLine = pajekFile.ReadLine().ToString()) {
 				while (vertexLine.Trim() == "") {
-					vertexLine = outputFile.ReadLine().ToString();
+					vertexLine = pajekFile.ReadLine().ToString();
 				}
 				StringBuilder names = new StringBuilder("");
 				genericSplit = vertexLine.Split(spaceSplit);
@@ -783,19 +783,19 @@ namespace SpectralNet
 			}
 
 			while (vertexLine.Trim() == "") {
-				vertexLine = outputFile.ReadLine().ToString();
+				vertexLine = pajekFile.ReadLine().ToString();
 			}
 			if (vertexLine.IndexOf("Edges") < 0) {
 				throw new Exception("Couldn't parse out '*Edges'.");
 			}
 			// Each edge line gives two vertex ids separated by a space; every edge gets weight 1.
-			while (outputFile.Peek() >= 0) {
-				vertexLine = outputFile.ReadLine().ToString();
+			while (pajekFile.Peek() >= 0) {
+				vertexLine = pajekFile.ReadLine().ToString();
 				if (vertexLine.Trim() == "") continue;
 				genericSplit = vertexLine.Split(spaceSplit);
 				chChemicalNetwork.addEdge(int.Parse(genericSplit[0]), int.Parse(genericSplit[1]), "", 1);
 			}
-			outputFile.Close();
+			pajekFile.Close();
 			return chChemicalNetwork;
 		}
 

@@ -235,8 +235,7 @@ namespace SpectralNet {
   public Vertex(int id, string n, bool isChemical) {
     // Seed mixes the ID with the current tick count, so vertices built in the same tick still get
     // different starting positions.
-    long nanoSec = DateTime.Now.Ticks % 1000000;
-    System.Random ran = new System.Random(id+(int)nanoSec); // initilize a random # constructor
+    System.Random ran = new System.Random(id+(int)(DateTime.Now.Ticks % 1000000)); // initilize a random # constructor
     _id = id;
     _label = n;
     _isChemical = isChemical;
