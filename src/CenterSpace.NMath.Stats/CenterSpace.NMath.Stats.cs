@@ -398,7 +398,7 @@ namespace CenterSpace.NMath.Stats
 
         while (true) 
         {
-          ap = (double)(ap + 1.0);
+          ap = ap + 1.0;
           del *= x / ap;
           sum += del;
 
@@ -494,8 +494,8 @@ namespace CenterSpace.NMath.Stats
     {
       double tmp;
       double a = alpha + beta;
-      double up1 = (double) (alpha +1.0);
-      double amined1 = (double) (alpha - 1.0);
+      double up1 = alpha +1.0;
+      double amined1 = alpha - 1.0;
       double c = 1.0;
       double d = 1.0 - a *x/up1;
       double bacd;

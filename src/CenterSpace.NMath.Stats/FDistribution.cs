@@ -342,10 +342,10 @@ using CenterSpace.NMath.Core;
         return Double.NaN;
 
       // The endpoints are answered directly because a root search cannot reach 0 or infinity.
-      if (p == (double)0.0)
-        return (double)0.0;
+      if (p == 0.0)
+        return 0.0;
 
-      if (p == (double)1.0)
+      if (p == 1.0)
         return Double.PositiveInfinity;
 
       // The mean is finite only for df2 > 2, so with df2 of 1 or 2 the search starts at 3.0. For

@@ -269,10 +269,10 @@ using CenterSpace.NMath.Core;
       if ((p < 0) || (p > 1.0))
         return Double.NaN;
 
-      if (p == (double)0.0)
-        return (double)0.0;
+      if (p == 0.0)
+        return 0.0;
 
-      if (p == (double)1.0)
+      if (p == 1.0)
         return Double.PositiveInfinity;
 
       // The mean, alpha*beta, is always finite and positive, so it serves as the starting point of

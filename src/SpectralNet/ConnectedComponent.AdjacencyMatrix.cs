@@ -33,9 +33,9 @@ namespace SpectralNet
 
 			for (int i =0; i < size; i++)
 			{
-				this.adjIVP[ i ] = (double)0.0;
-				this.lapIVP[ i ] = (double)0.0;
-				this.normLapIVP[i] = (double)0;
+				this.adjIVP[ i ] = 0.0;
+				this.lapIVP[ i ] = 0.0;
+				this.normLapIVP[i] = 0;
 			}
 
 			int vi = 0;

@@ -499,7 +499,7 @@ public partial class ConnectedComponent
 			}
 			else
 			{
-				v.xAverageDistance = 30 + (1 - ((double)(MaxDegree - v.Degree) / (double)(MaxDegree - MinDegree))) * (width - 60);
+				v.xAverageDistance = 30 + (1 - ((MaxDegree - v.Degree) / (MaxDegree - MinDegree))) * (width - 60);
 			}
 			if (MaxAveragePathLength == MinAveragePathLength)
 			{
@@ -509,7 +509,7 @@ public partial class ConnectedComponent
 			{
 				// Higher average distance is drawn nearer the top. Example: height 280 and AvgDist
 				// equal to the max give y = 28.
-				v.yAverageDistance = 30 + ((double)(MaxAveragePathLength - v.AvgDist) / (double)(MaxAveragePathLength - MinAveragePathLength)) * (height - 60) - 2;
+				v.yAverageDistance = 30 + ((MaxAveragePathLength - v.AvgDist) / (MaxAveragePathLength - MinAveragePathLength)) * (height - 60) - 2;
 			}
 		}
 	}
@@ -603,7 +603,7 @@ public partial class ConnectedComponent
 				}
 				else
 				{
-					v.xCC = 30 + (1*(1 - ((double)(MaxDegree - v.Degree) / (double)(MaxDegree - MinDegree))) * (width - 60));
+					v.xCC = 30 + (1*(1 - ((MaxDegree - v.Degree) / (MaxDegree - MinDegree))) * (width - 60));
 				}
 				if (max == min)
 				{
@@ -808,7 +808,7 @@ public partial class ConnectedComponent
 			// example, with width=260, the range is 32 to 232. y is flipped so that the
 			// largest rho is at the top (28) and the smallest at 28+(height-60).
 			double x = 32 + (1-(( maxDcEigen-dcEigens[i]) / (maxDcEigen-minDcEigen)))*(width-60);
-			double y = 28 + (((double)maxRho-(double)rhos[i]) / ((double)maxRho-(double)minRho))*(height-60);
+			double y = 28 + ((maxRho-rhos[i]) / (maxRho-minRho))*(height-60);
 			g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
 		}
 		

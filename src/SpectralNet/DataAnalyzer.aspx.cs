@@ -302,13 +302,13 @@ namespace SpectralNet
 				//construct edges based on vector distance (euclidean by default)
 				for (int i = 0;i<nodes.Length;i++) 
 				{                    
-					NodeDoubleVector na = (NodeDoubleVector) nodes[i];
+					NodeDoubleVector na = nodes[i];
 
 					ArrayList edgeList = new ArrayList(nodes.Length);
 
 					for (int j = 0; j < nodes.Length; j++) 
 					{
-						NodeDoubleVector nb = (NodeDoubleVector) nodes[j];
+						NodeDoubleVector nb = nodes[j];
 						//just calculate eucledian distance and add an edge
 						//this should be a relationship- each node should have a corresponding bit of data in the matrix
 
@@ -322,8 +322,7 @@ namespace SpectralNet
 							} 
 							else 
 							{
-								double distancevariable = na.calculateDistance(nb);
-								graphDistance = distancevariable;
+								graphDistance = na.calculateDistance(nb);
 							}
 							
 							if (graphDistance > relevanceThreshold || rbEigenmap.Checked) 
@@ -622,7 +621,7 @@ namespace SpectralNet
 
 							if (a != b) 
 							{
-								double p = (double) (b.ConnectedTo.Count+1) / (double) (sum+g.Vertices.Count);
+								double p = (double) (b.ConnectedTo.Count+1) / (sum+g.Vertices.Count);
 								//p can't be bigger than 1..
 								coinFlip = r.NextDouble();
 								if (coinFlip <= p) 
@@ -668,7 +667,7 @@ namespace SpectralNet
 							if (a!= b) 
 							{
 								//remainder of the same algorithm above
-								double p = (double) (b.ConnectedTo.Count + 1) / (double) (sum+g.Vertices.Count);
+								double p = (double) (b.ConnectedTo.Count + 1) / (sum+g.Vertices.Count);
 
 								coinFlip = r.NextDouble();
 								if (coinFlip <= p) 
@@ -688,7 +687,7 @@ namespace SpectralNet
 					for (int j = 0; j < numberVertices;j++) 
 					{
 						//assigning the edges, probability of selecting a node will be proportional to degree
-						double p = (double) ((Vertex)g.Vertices[j]).ConnectedTo.Count / (double) (sum);
+						double p = (double) ((Vertex)g.Vertices[j]).ConnectedTo.Count / sum;
 						//random number for testing p
 						coinFlip = r.NextDouble();
 

@@ -12,8 +12,8 @@ namespace SpectralNet
 		/// </summary>
 		public EigenInformation( int n )
 		{
-			this.x = new double[(int)4];
-			this.y = new double[(int)4];
+			this.x = new double[4];
+			this.y = new double[4];
 		}
 	}
 }

@@ -324,11 +324,11 @@ namespace SpectralNet
 
 		private void refreshGraphs()
 		{
-			graphDisplay.Image = (Image)graph.drawGraph();
+			graphDisplay.Image = graph.drawGraph();
 			// This assumes that a vertex is selected and that it has a connected component.
-			laplacianDisplay.Image = (Image)graph.SelectedVertex.ConnectedComponent.drawLaplacianGraph(graph.SelectedVertex);
+			laplacianDisplay.Image = graph.SelectedVertex.ConnectedComponent.drawLaplacianGraph(graph.SelectedVertex);
 			if(graph.pcaCalculated)
-				pcaDisplay.Image = (Image)graph.drawPcaGraph();
+				pcaDisplay.Image = graph.drawPcaGraph();
 		}
 
 		protected void Vertex_Select(object sender, EventArgs e)
@@ -481,7 +481,7 @@ namespace SpectralNet
 							v.Y *= zoom;
 							v.Y += (graph.mainDisplayHeight*0.5 - e.Y*zoom);
 						}
-						graphDisplay.Image = (Image)graph.drawGraph();
+						graphDisplay.Image = graph.drawGraph();
 					}
 					else if(graph.DisplayType == displayType.LaplacianLLE)
 					{
@@ -494,7 +494,7 @@ namespace SpectralNet
 							v.YLap *= zoom;
 							v.YLap += (graph.mainDisplayHeight*0.5 - e.Y*zoom);
 						}
-						laplacianDisplay.Image = (Image)tempSelVertex.ConnectedComponent.drawLaplacianGraph(tempSelVertex);	
+						laplacianDisplay.Image = tempSelVertex.ConnectedComponent.drawLaplacianGraph(tempSelVertex);	
 					}
 					else
 					{
@@ -507,7 +507,7 @@ namespace SpectralNet
 							v.YPca *= zoom;
 							v.YPca += (graph.mainDisplayHeight*0.5 - e.Y*zoom);
 						}
-						pcaDisplay.Image = (Image)graph.drawPcaGraph();
+						pcaDisplay.Image = graph.drawPcaGraph();
 					}
 				}
 			} 

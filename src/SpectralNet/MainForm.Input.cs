@@ -431,8 +431,7 @@ namespace SpectralNet
 								// positive correlation both rank high; r = -0.9 gives 0.81.
 								weightValue = System.Math.Pow(correlation, 2);	
 							}else{
-								double distance = node1.calculateDistance(node2);
-								weightValue = distance;
+								weightValue = node1.calculateDistance(node2);
 							}
 
 							// Eigenmap weights are distances, so smaller is closer; the list is
