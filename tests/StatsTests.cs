@@ -1,4 +1,4 @@
-// Tests of the statistics part (002). Expected values were computed independently with SciPy and
+// Tests of the statistics library. Expected values were computed independently with SciPy and
 // NumPy (scipy.stats f, gamma, norm, t; numpy.linalg lstsq and svd).
 using System;
 using System.Collections.Generic;

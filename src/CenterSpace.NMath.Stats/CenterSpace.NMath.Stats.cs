@@ -511,8 +511,8 @@ namespace CenterSpace.NMath.Stats
       for (int i = 1; i < MAXITER; i++) 
       {
         double two_i = (double) 2*i; 
-        // Even-numbered coefficient of the beta continued fraction; line 509 is the odd one, so
-        // each pass performs two steps.
+        // Even-numbered coefficient of the beta continued fraction; the second tmp below is the odd
+        // one, so each pass performs two steps.
         tmp = i*(beta - i) * x / ((amined1 + two_i) * (alpha + two_i));
         d = 1.0 + tmp * d;
 
