@@ -778,15 +778,15 @@ public partial class ConnectedComponent
 		double maxDcEigen = double.MinValue;
 		double minRho = double.MaxValue;
 		double maxRho = double.MinValue;
-		bool recomputeRho;
+		bool neededAbs;
 		for(int j = 0; j < eig0s.Count; ++j)
 		{
 			// This fills dcEigens[j] and rhos[j] in place, so both arrays must already be
 			// sized to the eigenvalue count.
-			cc.getSpectralDensityValues(eigenType, j, out dcEigens[j], out rhos[j], out recomputeRho);
+			cc.getSpectralDensityValues(eigenType, j, out dcEigens[j], out rhos[j], out neededAbs);
 			// The warning text is drawn at a fixed spot, so repeated warnings for several
 			// eigenvalues overprint one line instead of stacking.
-			if(recomputeRho == true)
+			if(neededAbs == true)
 			{
 				g.DrawString("Warning: absolute value of radicand required", new Font(FontFamily.GenericSansSerif, 7, FontStyle.Regular), blackBrush, 35, 35);
 			}

@@ -231,10 +231,10 @@ namespace SpectralNet
                         if (outAdjSpec.Checked)
                         {
                             double x, y;
-                            bool iss;
+                            bool neededAbs;
                             // Only x and y are written to the file; the boolean result is not
                             // used.
-                            comp.getSpectralDensityValues(EigenType.Adjacency, i, out x, out y, out iss);
+                            comp.getSpectralDensityValues(EigenType.Adjacency, i, out x, out y, out neededAbs);
                             st.Append(x + "\t" + y + "\t");
                         }
                         if (outAdjEigenvector.Checked)
@@ -298,8 +298,8 @@ namespace SpectralNet
                         if (outLapSpec.Checked)
                         {
                             double x, y;
-                            bool iss;
-                            comp.getSpectralDensityValues(EigenType.Laplacian, i, out x, out y, out iss);
+                            bool neededAbs;
+                            comp.getSpectralDensityValues(EigenType.Laplacian, i, out x, out y, out neededAbs);
                             st.Append(x + "\t" + y + "\t");
                         }
                         if (outLapEigenvector.Checked)
@@ -357,8 +357,8 @@ namespace SpectralNet
                         if (outNormLapSpec.Checked)
                         {
                             double x, y;
-                            bool iss;
-                            comp.getSpectralDensityValues(EigenType.NormalizedLaplacian, i, out x, out y, out iss);
+                            bool neededAbs;
+                            comp.getSpectralDensityValues(EigenType.NormalizedLaplacian, i, out x, out y, out neededAbs);
                             st.Append(x + "\t" + y + "\t");
                         }
                         if (outNormLapEigenvector.Checked)

@@ -258,11 +258,11 @@ namespace SpectralNet
 			saveExportFile.FilterIndex = 2;
 			saveExportFile.RestoreDirectory = true;
 			if(saveExportFile.ShowDialog() == DialogResult.OK) {
-				Stream fsIVP;
+				Stream stream;
 				// OpenFile can yield null. In that case sw stays null and the error message below
 				// is shown instead of writing.
-				if((fsIVP = saveExportFile.OpenFile()) != null) {
-					sw = new StreamWriter(fsIVP);
+				if((stream = saveExportFile.OpenFile()) != null) {
+					sw = new StreamWriter(stream);
 				}
 			}
 
@@ -316,9 +316,9 @@ namespace SpectralNet
 			saveExportFile.FilterIndex = 2;
 			saveExportFile.RestoreDirectory = true;
 			if(this.saveExportFile.ShowDialog() == DialogResult.OK) {
-				Stream fsIVP;
-				if((fsIVP = saveExportFile.OpenFile()) != null) {
-					sw = new StreamWriter(fsIVP);
+				Stream stream;
+				if((stream = saveExportFile.OpenFile()) != null) {
+					sw = new StreamWriter(stream);
 				}
 			}
 
@@ -377,9 +377,9 @@ namespace SpectralNet
 			saveExportFile.FilterIndex = 2;
 			saveExportFile.RestoreDirectory = true;
 			if(this.saveExportFile.ShowDialog() == DialogResult.OK) {
-				Stream fsIVP;
-				if((fsIVP = saveExportFile.OpenFile()) != null) {
-					sw = new StreamWriter(fsIVP);
+				Stream stream;
+				if((stream = saveExportFile.OpenFile()) != null) {
+					sw = new StreamWriter(stream);
 				}
 			}
 
@@ -441,9 +441,9 @@ namespace SpectralNet
 			saveExportFile.FilterIndex = 2;
 			saveExportFile.RestoreDirectory = true;
 			if(this.saveExportFile.ShowDialog() == DialogResult.OK) {
-				Stream fsIVP;
-				if((fsIVP = saveExportFile.OpenFile()) != null) {
-					sw = new StreamWriter(fsIVP);
+				Stream stream;
+				if((stream = saveExportFile.OpenFile()) != null) {
+					sw = new StreamWriter(stream);
 				}
 			}
 
@@ -492,9 +492,9 @@ namespace SpectralNet
 				}
 				if(outAdjSpec.Checked) {
 					double p, g;
-					bool negLambda;
-					// Only p and g are written. negLambda is received but not output.
-					cc.getSpectralDensityValues(EigenType.Adjacency, i, out p, out g, out negLambda);
+					bool neededAbs;
+					// Only p and g are written. neededAbs is received but not output.
+					cc.getSpectralDensityValues(EigenType.Adjacency, i, out p, out g, out neededAbs);
 					sb.Append(p + "\t" + g + "\t");
 				}
 				if(outAdjEigenvector.Checked) {
@@ -525,9 +525,9 @@ namespace SpectralNet
 			saveExportFile.FilterIndex = 2;
 			saveExportFile.RestoreDirectory = true;
 			if(this.saveExportFile.ShowDialog() == DialogResult.OK) {
-				Stream fsIVP;
-				if((fsIVP = saveExportFile.OpenFile()) != null) {
-					sw = new StreamWriter(fsIVP);
+				Stream stream;
+				if((stream = saveExportFile.OpenFile()) != null) {
+					sw = new StreamWriter(stream);
 				}
 			}
 
@@ -570,10 +570,10 @@ namespace SpectralNet
 				}
 				if(outLapSpec.Checked) {
 					double p, g;
-					bool negLambda;
+					bool neededAbs;
 					// EigenType.Laplacian selects the Laplacian spectrum for the same two density
 					// columns as in the adjacency export.
-					cc.getSpectralDensityValues(EigenType.Laplacian, i, out p, out g, out negLambda);
+					cc.getSpectralDensityValues(EigenType.Laplacian, i, out p, out g, out neededAbs);
 					sb.Append(p + "\t" + g + "\t");
 				}
 				if(outLapEigenvector.Checked) {

@@ -62,8 +62,8 @@ namespace SpectralNet {
         }
         if (outNormLapSpec.Checked) {
           double scaled, density;
-          bool zero;
-          cc.getSpectralDensityValues(EigenType.NormalizedLaplacian, i, out scaled, out density, out zero);
+          bool neededAbs;
+          cc.getSpectralDensityValues(EigenType.NormalizedLaplacian, i, out scaled, out density, out neededAbs);
           lineBuf.Append(scaled + "\t" + density + "\t");
         }
         if (outNormLapEigenvector.Checked) {
