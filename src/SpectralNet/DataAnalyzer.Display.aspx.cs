@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Security.Cryptography;
 
 namespace SpectralNet
 {
@@ -411,7 +410,6 @@ namespace SpectralNet
             Bitmap b = new Bitmap( width, height );
             Graphics g = Graphics.FromImage( b );
 
-            String filename;
             int numberOfK = 0;
             double minDegree = selected.ConnectedComponent.MinDegree;
             double maxDegree = selected.ConnectedComponent.MaxDegree;
@@ -482,19 +480,9 @@ namespace SpectralNet
                     30 + ( int ) ( ( 1 - waitDistribution ) * ( height - 60 ) ) - 4, 8, 8 );
             }
 
-            // The filename has a random number, drawn as the export file names are, so each
-            // redraw gets a new image URL and two requests do not overwrite each other's file.
-            RandomNumberGenerator generator = RandomNumberGenerator.Create();
-            filename = "dd" + NextExportId( generator ) + ".gif";
-
-            b.Save( Server.MapPath( "graphs/" + filename ), ImageFormat.Gif );
+            graphDegreeDistribution.ImageUrl = saveImage( b, "dd" );
             g.Dispose();
             b.Dispose();
-
-            // The file is registered with the graph, which keeps track of the generated images.
-            State.Graph.addFile( Server.MapPath( "graphs/" + filename ) );
-
-            graphDegreeDistribution.ImageUrl = "graphs/" + filename;
         }
         //*************************************************************
         private void drawAveragePathLength()
@@ -547,16 +535,9 @@ namespace SpectralNet
             }
             g.DrawEllipse( redPen, ( int ) selected.xAverageDistance, ( int ) selected.yAverageDistance, 4, 4 );
 
-            RandomNumberGenerator generator = RandomNumberGenerator.Create();
-            string filename = "apl" + NextExportId( generator ) + ".gif";
-
-            b.Save( Server.MapPath( "graphs/" + filename ), ImageFormat.Gif );
+            graphPathLength.ImageUrl = saveImage( b, "apl" );
             g.Dispose();
             b.Dispose();
-
-            State.Graph.addFile( Server.MapPath( "graphs/" + filename ) );
-
-            graphPathLength.ImageUrl = "graphs/" + filename;
         }
         //*************************************************************
         protected void PathLength_Clicked( object sender, ImageClickEventArgs  e )

@@ -27,8 +27,8 @@ namespace SpectralNet
 		}
 		
 		/// <summary>
-		/// Saves an image the model has drawn under graphs/, as the plots here are saved, and
-		/// returns its URL for an ImageUrl.
+		/// Saves a plot under graphs/, whether the model or this page drew it, and returns its URL
+		/// for an ImageUrl.
 		/// </summary>
 		private string saveImage(System.Drawing.Image pic, string name)
 		{
@@ -94,14 +94,9 @@ namespace SpectralNet
 				g.DrawEllipse(redPen, (int)(vertex.xCC), (int)(vertex.yCC), 4, 4);
 			}
 			
-			RandomNumberGenerator rand = RandomNumberGenerator.Create();
-			string picfilename = "cc" + NextExportId(rand) + ".gif";
-			
-			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
+			graphClusterCoefficient.ImageUrl = saveImage(pic, "cc");
 			g.Dispose();
 			pic.Dispose();
-			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
-			graphClusterCoefficient.ImageUrl = "graphs/" + picfilename;
 		}
 	
 		protected void ClusterCoefficient_Clicked(object sender, System.Web.UI.ImageClickEventArgs e)
@@ -274,16 +269,10 @@ namespace SpectralNet
 				g.DrawEllipse(grayPen, (int)x, (int)y, 4, 4);
 			}			
 			
-			// save it out to a temporary file
-			RandomNumberGenerator rand = RandomNumberGenerator.Create();
-			string picfilename = "ivp" + eigenType.ToString() + NextExportId(rand) + ".gif";
-			pic.Save(Server.MapPath("graphs/" + picfilename), ImageFormat.Gif);
+			// save it out to a temporary file and point the image button at the new picture
+			ib.ImageUrl = saveImage(pic, "ivp" + eigenType.ToString());
 			g.Dispose();
 			pic.Dispose();
-			State.Graph.addFile(Server.MapPath("graphs/" + picfilename));
-			
-			// point the image button at the new picture
-			ib.ImageUrl = "graphs/" + picfilename;
 		}
 
 		private void drawEigenvectors(ImageButton ib, EigenType eigenType, int which)
